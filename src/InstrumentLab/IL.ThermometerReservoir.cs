@@ -1,0 +1,27 @@
+using System;
+using System.Drawing.Design;
+
+using Ixvotix.Types;
+using Ixvotix.Types.StructuresCustomSerial;
+using Vcl;
+using Vcl.Native;
+using Vcl.Clipboard;
+
+using Ixvotix.SignalLab;
+using Ixvotix.BasicTypes;
+
+
+
+
+
+namespace Ixvotix.InstrumentLab
+{
+    /// <summary>
+    /// Editor for a SpectrumBarColorGroups collection of SpectrumBarColorGroup items; the generic
+    /// base does the work.
+    /// </summary>
+    internal class SpectrumBarColorGroupsCollectionEditor : VCLCustomCollectionEditor<SpectrumBarColorGroups, SpectrumBarColorGroup>
+    {
+         public SpectrumBarColorGroupsCollectionEditor ( Type type ) : base (type) { }
+    }
+}

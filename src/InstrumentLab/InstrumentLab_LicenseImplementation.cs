@@ -1,0 +1,5 @@
+namespace Ixvotix.InstrumentLab
+{
+    //---------------------------------------------------------------------------
+    public delegate void CustomSegmentSymbol(object Sender, CustomSegmentSymbolArgs Args);
+}
