@@ -96,7 +96,7 @@ public class ExternalLedElement : InstrumentLab.ExternalLed
 			OpenVcl( "TILExternalLedElement", FormInitSection, ( m_FromDesignMode || ( m_InUpdate == 0 ) ) );
 		
 		// Setting BackColor may change fInInit, so its value is saved and put back afterwards.
-		if (Get_VCL_Handle() != IntPtr.Zero)
+		if (Get_VCL_Handle() != 0)
 		{
 			bool vVal = fInInit;
 			uint vUintValue = Vcl.Native.Access.VCL_GetCardinalProperty(Get_VCL_Handle(), "Color");

@@ -49,7 +49,7 @@ public class LedLayer : InstrumentLab.ExternalLed
 		if( ! Opened )
 			OpenVcl( "TILLedLayer", FormInitSection, ( m_FromDesignMode || ( m_InUpdate == 0 ) ) );
 		
-		if (Get_VCL_Handle() != IntPtr.Zero)
+		if (Get_VCL_Handle() != 0)
 		{
 			// Setting BackColor may change fInInit, so its value is saved and put back afterwards.
 			bool vVal = fInInit;

@@ -26,6 +26,7 @@ namespace Ixvotix.InstrumentLab.Native.ILLed
     
 	public void RemoveReff( int aHandle, string aEventName, System.EventHandler aDelegate )
 	{    
+		mCallBack = aDelegate;
 		if( aDelegate == null )
 			base.ClearReff( aHandle, aEventName );
 	}
