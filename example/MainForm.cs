@@ -10,6 +10,8 @@ namespace Example
 	{
 		public readonly Led Led = new Led();
 		public readonly Label Changes = new Label();
+		public readonly LevelLed LevelLed = new LevelLed();
+		public readonly MultiLed MultiLed = new MultiLed();
 
 		public MainForm()
 		{
@@ -28,7 +30,20 @@ namespace Example
 				Led.Value = !Led.Value;
 				Vcl.Native.Access.VCL_RaiseEvent(Led, "OnChange");
 			};
-			Controls.AddRange(new Control[] { Led, Changes, Toggle });
+
+			LevelLed.SetBounds(10, 40, 20, 60);
+			LevelLed.BackColor = Color.Orange;
+			LevelLed.Max = 100;
+			LevelLed.Value = 60;
+
+			MultiLed.Location = new Point(40, 40);
+			MultiLed.BackColor = Color.Gray;
+			LedState Alarm = MultiLed.States.Add();
+			Alarm.Name = "Alarm";
+			Alarm.Color = Color.Red;
+			Alarm.Value = true;
+
+			Controls.AddRange(new Control[] { Led, Changes, Toggle, LevelLed, MultiLed });
 		}
 
 		[STAThread]

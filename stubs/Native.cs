@@ -15,6 +15,7 @@ namespace Vcl.Native
 		{
 			public readonly Dictionary<string, object> Properties = new Dictionary<string, object>();
 			public readonly Dictionary<string, int> Children = new Dictionary<string, int>();
+			public readonly List<int> Items = new List<int>();
 			public readonly Dictionary<string, Ixvotix.InstrumentLab.Native._EventHandlerBase_> Events = new Dictionary<string, Ixvotix.InstrumentLab.Native._EventHandlerBase_>();
 		}
 
@@ -54,6 +55,8 @@ namespace Vcl.Native
 			s_Objects.Remove(handle);
 			foreach(int Child in Object.Children.Values)
 				DestroyObject(Child);
+			foreach(int Item in Object.Items)
+				DestroyObject(Item);
 		}
 
 		/// <summary>The native child object of that name, made on first use; 0 without a parent.</summary>
@@ -70,6 +73,24 @@ namespace Vcl.Native
 				Object.Children.Add(name, Child);
 			}
 			return Child;
+		}
+
+		internal static int GetItemCount(int handle) { return Find(handle).Items.Count; }
+		internal static int GetItem(int handle, int index) { return Find(handle).Items[index]; }
+
+		/// <summary>Makes a new collection item at the index and returns its handle.</summary>
+		internal static int InsertItem(int handle, int index)
+		{
+			Find(handle).Items.Insert(index, ++s_LastHandle);
+			s_Objects.Add(s_LastHandle, new NativeObject());
+			return s_LastHandle;
+		}
+
+		internal static void DeleteItem(int handle, int index)
+		{
+			NativeObject Object = Find(handle);
+			DestroyObject(Object.Items[index]);
+			Object.Items.RemoveAt(index);
 		}
 
 		internal static void LinkEvent(int handle, string eventName, Ixvotix.InstrumentLab.Native._EventHandlerBase_ dispatcher)
@@ -91,7 +112,7 @@ namespace Vcl.Native
 		/// </summary>
 		public static void VCL_RaiseEvent(IVclContainer instrument, string eventName)
 		{
-			int handle = Ixvotix.SignalLab.BasicControlProperty.HandleOf(instrument);
+			int handle = VclProperty.HandleOf(instrument);
 			Ixvotix.InstrumentLab.Native._EventHandlerBase_ Dispatcher;
 			if(Find(handle).Events.TryGetValue(eventName, out Dispatcher))
 				Dispatcher.Delegate(handle);
@@ -168,5 +189,16 @@ namespace Ixvotix.InstrumentLab.Native
 	public static class TILLed { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILLed"); } }
 	public static class TILLedLayer { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILLedLayer"); } }
 	public static class TILExternalLedElement { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILExternalLedElement"); } }
+	public static class TILExternalLevelLedElement { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILExternalLevelLedElement"); } }
+	public static class TILExternalLevelLedMatrixLayer { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILExternalLevelLedMatrixLayer"); } }
+	public static class TILExternalMultiLedElement { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILExternalMultiLedElement"); } }
+	public static class TILExternalMultiLedMatrixLayer { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILExternalMultiLedMatrixLayer"); } }
+	public static class TILLevelDetectLedElement { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILLevelDetectLedElement"); } }
+	public static class TILLevelLed { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILLevelLed"); } }
+	public static class TILLevelLedElement { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILLevelLedElement"); } }
+	public static class TILLevelLedLayer { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILLevelLedLayer"); } }
+	public static class TILMultiLed { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILMultiLed"); } }
+	public static class TILMultiLedLayer { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILMultiLedLayer"); } }
+	public static class TILTimeDetectLedElement { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILTimeDetectLedElement"); } }
 	public static class TILExternalLedMatrixLayer { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILExternalLedMatrixLayer"); } }
 }

@@ -26,4 +26,10 @@ namespace OpenWire.Proxy
 		public SinkPin(IVclContainer owner, string name) { }
 		public SinkPin(IVclContainer owner, string name, SinkPin other) { }
 	}
+
+	public class PinList : Pin
+	{
+		public PinList(IVclContainer owner, string name) { }
+		public PinList(IVclContainer owner, string name, PinList other) { }
+	}
 }

@@ -107,49 +107,15 @@ namespace Ixvotix.SignalLab
 		}
 	}
 
-	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class BasicControlProperty : IVclContainer, IVclObject, IDisposable
+	public class BasicControlProperty : VclProperty
 	{
-		protected bool m_IsDisposed;
-		readonly int m_Handle;
-
-		internal static int HandleOf(IVclContainer container)
-		{
-			var Object = container as IVclObject;
-			return Object != null ? Object.Handle : 0;
-		}
-
-		public BasicControlProperty(int handle) { m_Handle = handle; }
-		public BasicControlProperty(IVclContainer container, int handle) : this(handle) { }
-		public BasicControlProperty(IVclContainer container, int handle, BasicControlProperty other) : this(handle) { }
-		public BasicControlProperty(IVclContainer container, string property_name) : this(Access.GetChild(HandleOf(container), property_name)) { }
-		public BasicControlProperty(IVclContainer container, string property_name, BasicControlProperty other) : this(container, property_name) { }
-		public BasicControlProperty(IVclContainer container) : this(0) { }
-		public BasicControlProperty() : this(0) { }
-
-		int IVclObject.Handle { get { return m_Handle; } }
-		protected int Get_Own_Handle() { return m_Handle; }
-		protected int Get_VCL_Handle() { return m_Handle; }
-		public virtual bool Get_Has_Storage() { return false; }
-		public virtual void VCL_DestroyIntStorge() { }
-		public virtual void VCL_PopulateStorage(bool InvalidateHandle) { }
-		public virtual void VCL_PopulateFromStorage() { }
-
-		protected void Remove_VCL_Child(object child)
-		{
-			var Resource = child as IDisposable;
-			if(Resource != null) Resource.Dispose();
-		}
-
-		public void Dispose()
-		{
-			Dispose(true);
-		}
-
-		protected virtual void Dispose(bool disposing)
-		{
-			m_IsDisposed = true;
-		}
+		public BasicControlProperty(int handle) : base(handle) { }
+		public BasicControlProperty(IVclContainer container, int handle) : base(container, handle) { }
+		public BasicControlProperty(IVclContainer container, int handle, BasicControlProperty other) : base(container, handle, other) { }
+		public BasicControlProperty(IVclContainer container, string property_name) : base(container, property_name) { }
+		public BasicControlProperty(IVclContainer container, string property_name, BasicControlProperty other) : base(container, property_name, other) { }
+		public BasicControlProperty(IVclContainer container) : base(container) { }
+		public BasicControlProperty() { }
 	}
 
 	public class ElementOffsets : BasicControlProperty
@@ -169,6 +135,20 @@ namespace Ixvotix.SignalLab
 		public ProportionalControlBorder(IVclContainer container, string property_name) : base(container, property_name) { }
 		public ProportionalControlBorder(IVclContainer container, string property_name, ProportionalControlBorder other) : base(container, property_name, other) { }
 	}
+
+	public class GaugeComponentElements : BasicControlProperty
+	{
+		public GaugeComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
+		public GaugeComponentElements(IVclContainer container, string property_name, GaugeComponentElements other) : base(container, property_name, other) { }
+	}
+
+	public class GPColorItems : BasicControlProperty
+	{
+		public GPColorItems(IVclContainer container, string property_name) : base(container, property_name) { }
+		public GPColorItems(IVclContainer container, string property_name, GPColorItems other) : base(container, property_name, other) { }
+	}
+
+	public enum LevelDetectMode { Triggered }
 
 	public class ComponentElements : BasicControlProperty
 	{

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -10,7 +9,7 @@ namespace Ixvotix.InstrumentLab.Tests
 	{
 		public static int HandleOf(object instrument)
 		{
-			return (int)instrument.GetType().GetMethod("Get_Own_Handle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(instrument, null);
+			return ((Vcl.IVclObject)instrument).Handle;
 		}
 
 		public static int Int(object instrument, string name)

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Vcl.Design;
 using Vcl;
 using Vcl.Native;
 using OpenWire.Proxy;

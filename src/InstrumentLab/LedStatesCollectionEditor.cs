@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Drawing.Design;
 using Vcl;
 using Vcl.Native;
-using Ixvotix.SignalLab.Native;
 
 namespace Ixvotix.InstrumentLab
 {

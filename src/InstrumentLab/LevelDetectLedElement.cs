@@ -49,7 +49,7 @@ public partial class LevelDetectLedElement : InstrumentLab.BasicLevelDetectLedEl
 			__T_VCL_TMP_STORAGE__ vStorage = new  __T_VCL_TMP_STORAGE__();
 			// Mode is read here but the Mode property has only a setter, so this line does not
 			// compile as shown.
-			if( Get_Own_Handle() != IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				vStorage.Mode.Set( this.Mode  );
 				vStorage.Level.Set( this.Level  );
@@ -63,7 +63,7 @@ public partial class LevelDetectLedElement : InstrumentLab.BasicLevelDetectLedEl
 	{
 		// Storage is applied only once a handle exists, and is cleared before the setters run so
 		// they write to the native control rather than back into storage.
-		if( Get_Own_Handle() != IntPtr.Zero && __VCL_TMP_Storage__ != null )
+		if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 		{
 			__T_VCL_TMP_STORAGE__ vStorage = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
@@ -133,11 +133,21 @@ public partial class LevelDetectLedElement : InstrumentLab.BasicLevelDetectLedEl
 	[Browsable(true)]
 		public Ixvotix.SignalLab.LevelDetectMode Mode
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.Mode.Get();
+			else
+				if( Get_Own_Handle() != 0 )
+					return (Ixvotix.SignalLab.LevelDetectMode)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+				else
+					return (Ixvotix.SignalLab.LevelDetectMode)(0);
+		}
 
 		// Without a handle, the value goes to temporary storage, which is created on first use.
 		set
 		{
-			if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new  __T_VCL_TMP_STORAGE__();
 			// While storage exists, the value goes there even if a handle has since been created;
 			// it reaches the native control only through VCL_PopulateFromStorage.
@@ -161,7 +171,7 @@ public partial class LevelDetectLedElement : InstrumentLab.BasicLevelDetectLedEl
 			// writes.
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.Level.Get();
-			if( Get_Own_Handle() != IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 				return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Level" );
 			// Returns 0 when there is neither storage nor a handle.
 			return default(double);
@@ -169,7 +179,7 @@ public partial class LevelDetectLedElement : InstrumentLab.BasicLevelDetectLedEl
 
 		set
 		{
-			if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new  __T_VCL_TMP_STORAGE__();
 			if( __VCL_TMP_Storage__ != null )
 				__VCL_TMP_Storage__.Level.Set( value );
@@ -213,7 +223,7 @@ public partial class LevelDetectLedElement : InstrumentLab.BasicLevelDetectLedEl
 			OpenVcl( "TILLevelDetectLedElement", FormInitSection, ( m_FromDesignMode || ( m_InUpdate == 0 ) ) );
 		
 		// Setting BackColor may change fInInit, so its value is saved and put back afterwards.
-		if (Get_VCL_Handle() != IntPtr.Zero)
+		if (Get_VCL_Handle() != 0)
 		{
 			bool vVal = fInInit;
 			uint vUintValue = Vcl.Native.Access.VCL_GetCardinalProperty(Get_VCL_Handle(), "Color");

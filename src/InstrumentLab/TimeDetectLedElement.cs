@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Vcl.Design;
 using Vcl;
 using Vcl.Native;
 using OpenWire.Proxy;
@@ -108,6 +107,16 @@ namespace Ixvotix.InstrumentLab
 		[Editor( typeof( Ixvotix.Design.InstrumentLab.LocalPropertyEditor ), typeof( System.Drawing.Design.UITypeEditor ) )]
 		public Ixvotix.SignalLab.LevelDetectMode			Mode
 		{
+			 get
+			 {
+			    if( __VCL_TMP_Storage__ != null )
+			      return __VCL_TMP_Storage__.Mode.Get();
+			    else
+			      if( Get_Own_Handle() != 0 )
+			        return (Ixvotix.SignalLab.LevelDetectMode)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+			      else
+			        return Ixvotix.SignalLab.LevelDetectMode.Triggered;
+			 }
 			 // With no handle, the value is cached in temporary storage and pushed on the next
 			 // VCL_PopulateFromStorage; while storage exists, writes never reach the native
 			 // instance.
