@@ -109,7 +109,7 @@ namespace Vcl
 	/// A collection property: the managed list and the native items of the container's native child
 	/// are kept in step, item for item.
 	/// </summary>
-	public class VclCollectionProperty<T> : CollectionBase, IVclContainer, IVclObject, IDisposable where T : VclCollectionItem
+	public abstract class VclCollectionProperty<T> : CollectionBase, IVclContainer, IVclObject, IDisposable where T : VclCollectionItem
 	{
 		readonly int m_Handle;
 
@@ -141,9 +141,9 @@ namespace Vcl
 		int IVclObject.Handle { get { return m_Handle; } }
 		public virtual bool Get_Has_Storage() { return m_Handle == 0; }
 
-		protected virtual T CreateInstance(IVclContainer container, string property_name, T other) { throw new NotSupportedException(); }
-		protected virtual T CreateInstance(int CollectionItem) { throw new NotSupportedException(); }
-		protected virtual T CreateInstance() { throw new NotSupportedException(); }
+		protected abstract T CreateInstance(IVclContainer container, string property_name, T other);
+		protected abstract T CreateInstance(int CollectionItem);
+		protected abstract T CreateInstance();
 
 		protected T GetItem(int index) { return (T)InnerList[index]; }
 		protected void SetItem(int index, T value) { List[index] = value; }
