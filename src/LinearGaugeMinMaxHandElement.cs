@@ -139,6 +139,16 @@ namespace InstrumentLab
 		[System.ComponentModel.Browsable(true)]
 		public Ixvotix.InstrumentLab.GaugeMinMaxMode Mode
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Mode.Get();
+				else
+					if( Get_Own_Handle() != 0 )
+						return (Ixvotix.InstrumentLab.GaugeMinMaxMode)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+					else
+						return Ixvotix.InstrumentLab.GaugeMinMaxMode.Max;
+			}
 		set
 		{
 			// Before a handle exists, the first set creates storage. Every later set writes there

@@ -119,6 +119,16 @@ namespace InstrumentLab
 		[System.ComponentModel.Browsable(true)]
 		public Ixvotix.InstrumentLab.SegmentShape Shape
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Shape.Get();
+				else
+					if( Get_Own_Handle() != 0 )
+						return (Ixvotix.InstrumentLab.SegmentShape)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Shape" );
+					else
+						return Ixvotix.InstrumentLab.SegmentShape.Rectangle;
+			}
 		set
 		{
 			// Without a handle, the first set allocates storage. Later sets go there until

@@ -5,7 +5,7 @@ using Vcl;
 
 namespace OpenWire.Proxy
 {
-	public class Pin
+	public class Pin : System.IDisposable
 	{
 		static readonly List<object> s_Registered = new List<object>();
 
@@ -19,6 +19,10 @@ namespace OpenWire.Proxy
 		{
 			s_Registered.Remove(pin);
 		}
+
+		public void OWPinRegister() { OWPinRegister(this); }
+		public void OWPinDeleted() { OWPinDeleted(this); }
+		public void Dispose() { OWPinDeleted(this); }
 	}
 
 	public class SinkPin : Pin
@@ -31,5 +35,11 @@ namespace OpenWire.Proxy
 	{
 		public PinList(IVclContainer owner, string name) { }
 		public PinList(IVclContainer owner, string name, PinList other) { }
+	}
+
+	public class StatePin : Pin
+	{
+		public StatePin(IVclContainer owner, string name) { }
+		public StatePin(IVclContainer owner, string name, StatePin other) { }
 	}
 }

@@ -76,7 +76,13 @@ namespace Ixvotix.SignalLab
 		protected override void OnParentChanged(EventArgs e)
 		{
 			base.OnParentChanged(e);
-			if(Parent != null && m_Handle == 0 && m_ClassName != null)
+			if(Parent != null)
+				Place();
+		}
+
+		internal void Place()
+		{
+			if(m_Handle == 0 && m_ClassName != null)
 			{
 				MakeVCLInstance(true);
 				VCL_PopulateFromStorage();
@@ -107,6 +113,37 @@ namespace Ixvotix.SignalLab
 		}
 	}
 
+	/// <summary>A control whose Text also crosses to the native side.</summary>
+	public class BasicColorControl : BasicControl
+	{
+		public BasicColorControl(IComponent root, bool FormInitSection, bool Opened) : base(root, FormInitSection, Opened) { }
+		public BasicColorControl(bool FormInitSection) : base(FormInitSection) { }
+		public BasicColorControl(IContainer container) : base(container) { }
+		public BasicColorControl(IComponent root) : base(root) { }
+		public BasicColorControl(int ComponentsCount) : base(ComponentsCount) { }
+
+		protected virtual int GetIntTextType() { return 0; }
+	}
+
+	/// <summary>The base of the hand elements; here it shares the control base's native protocol.</summary>
+	public class DrawComponentElement : BasicControl
+	{
+		public DrawComponentElement(IComponent root, bool FormInitSection, bool Opened) : base(root, FormInitSection, Opened) { }
+		public DrawComponentElement(bool FormInitSection) : base(FormInitSection) { }
+		public DrawComponentElement(IContainer container) : base(container) { }
+		public DrawComponentElement(IComponent root) : base(root) { }
+		public DrawComponentElement(int ComponentsCount) : base(ComponentsCount) { }
+	}
+
+	/// <summary>The base of the text matrix layer; here it shares the control base's native protocol.</summary>
+	public class BasicMatrixElement : BasicControl
+	{
+		public BasicMatrixElement(IComponent root, bool FormInitSection, bool Opened) : base(root, FormInitSection, Opened) { }
+		public BasicMatrixElement(bool FormInitSection) : base(FormInitSection) { }
+		public BasicMatrixElement(IComponent root) : base(root) { }
+		public BasicMatrixElement(int ComponentsCount) : base(ComponentsCount) { }
+	}
+
 	public class BasicControlProperty : VclProperty
 	{
 		public BasicControlProperty(int handle) : base(handle) { }
@@ -116,43 +153,218 @@ namespace Ixvotix.SignalLab
 		public BasicControlProperty(IVclContainer container, string property_name, BasicControlProperty other) : base(container, property_name, other) { }
 		public BasicControlProperty(IVclContainer container) : base(container) { }
 		public BasicControlProperty() { }
+
+		protected VclBinaryData fBinaryData;
+
+		public virtual VclBinaryData InternalData
+		{
+			get { return fBinaryData; }
+			set { fBinaryData = value; }
+		}
 	}
 
 	public class ElementOffsets : BasicControlProperty
 	{
+		public ElementOffsets(int handle) : base(handle) { }
+		public ElementOffsets(IVclContainer container, int handle) : base(container, handle) { }
+		public ElementOffsets(IVclContainer container, int handle, ElementOffsets other) : base(container, handle, other) { }
 		public ElementOffsets(IVclContainer container, string property_name) : base(container, property_name) { }
 		public ElementOffsets(IVclContainer container, string property_name, ElementOffsets other) : base(container, property_name, other) { }
+		public ElementOffsets(IVclContainer container) : base(container) { }
+		public ElementOffsets() { }
 	}
 
+	public class ControlProperty : BasicControlProperty
+	{
+		public ControlProperty(int handle) : base(handle) { }
+		public ControlProperty(IVclContainer container, int handle) : base(container, handle) { }
+		public ControlProperty(IVclContainer container, int handle, ControlProperty other) : base(container, handle, other) { }
+		public ControlProperty(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ControlProperty(IVclContainer container, string property_name, ControlProperty other) : base(container, property_name, other) { }
+		public ControlProperty(IVclContainer container) : base(container) { }
+		public ControlProperty() { }
+	}
+
+	public class ControlElement : BasicControlProperty
+	{
+		public ControlElement(int handle) : base(handle) { }
+		public ControlElement(IVclContainer container, int handle) : base(container, handle) { }
+		public ControlElement(IVclContainer container, int handle, ControlElement other) : base(container, handle, other) { }
+		public ControlElement(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ControlElement(IVclContainer container, string property_name, ControlElement other) : base(container, property_name, other) { }
+		public ControlElement(IVclContainer container) : base(container) { }
+		public ControlElement() { }
+	}
+
+	public class OptionalInstrumentProperty : BasicControlProperty
+	{
+		public OptionalInstrumentProperty(int handle) : base(handle) { }
+		public OptionalInstrumentProperty(IVclContainer container, int handle) : base(container, handle) { }
+		public OptionalInstrumentProperty(IVclContainer container, int handle, OptionalInstrumentProperty other) : base(container, handle, other) { }
+		public OptionalInstrumentProperty(IVclContainer container, string property_name) : base(container, property_name) { }
+		public OptionalInstrumentProperty(IVclContainer container, string property_name, OptionalInstrumentProperty other) : base(container, property_name, other) { }
+		public OptionalInstrumentProperty(IVclContainer container) : base(container) { }
+		public OptionalInstrumentProperty() { }
+	}
+
+	public class BasicControlBorder : BasicControlProperty
+	{
+		public BasicControlBorder(int handle) : base(handle) { }
+		public BasicControlBorder(IVclContainer container, int handle) : base(container, handle) { }
+		public BasicControlBorder(IVclContainer container, int handle, BasicControlBorder other) : base(container, handle, other) { }
+		public BasicControlBorder(IVclContainer container, string property_name) : base(container, property_name) { }
+		public BasicControlBorder(IVclContainer container, string property_name, BasicControlBorder other) : base(container, property_name, other) { }
+		public BasicControlBorder(IVclContainer container) : base(container) { }
+		public BasicControlBorder() { }
+	}
+
+	public class ControlBevel : BasicControlProperty
+	{
+		public ControlBevel(int handle) : base(handle) { }
+		public ControlBevel(IVclContainer container, int handle) : base(container, handle) { }
+		public ControlBevel(IVclContainer container, int handle, ControlBevel other) : base(container, handle, other) { }
+		public ControlBevel(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ControlBevel(IVclContainer container, string property_name, ControlBevel other) : base(container, property_name, other) { }
+		public ControlBevel(IVclContainer container) : base(container) { }
+		public ControlBevel() { }
+	}
+
+	public class GPBasicFont : BasicControlProperty
+	{
+		public GPBasicFont(int handle) : base(handle) { }
+		public GPBasicFont(IVclContainer container, int handle) : base(container, handle) { }
+		public GPBasicFont(IVclContainer container, int handle, GPBasicFont other) : base(container, handle, other) { }
+		public GPBasicFont(IVclContainer container, string property_name) : base(container, property_name) { }
+		public GPBasicFont(IVclContainer container, string property_name, GPBasicFont other) : base(container, property_name, other) { }
+		public GPBasicFont(IVclContainer container) : base(container) { }
+		public GPBasicFont() { }
+	}
+
+
+
+	/// <summary>
+	/// A collection of elements (layers, hands) placed in an instrument: an element added to it
+	/// becomes an item of the native collection, and is given up again when removed.
+	/// </summary>
+	public class ComponentElements : BasicControlProperty
+	{
+		public ComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ComponentElements(IVclContainer container, string property_name, ComponentElements other) : base(container, property_name, other) { }
+
+		public void Add(BasicControl element)
+		{
+			element.Place();
+			Access.AddItem(Get_Own_Handle(), ((IVclObject)element).Handle);
+		}
+
+		public void Remove(BasicControl element)
+		{
+			Access.RemoveItem(Get_Own_Handle(), ((IVclObject)element).Handle);
+		}
+	}
+
+	public class GaugeComponentElements : ComponentElements
+	{
+		public GaugeComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
+		public GaugeComponentElements(IVclContainer container, string property_name, GaugeComponentElements other) : base(container, property_name, other) { }
+	}
+	public class AngularAnalogComponentElements : ComponentElements
+	{
+		public AngularAnalogComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
+		public AngularAnalogComponentElements(IVclContainer container, string property_name, AngularAnalogComponentElements other) : base(container, property_name, other) { }
+	}
+	public class LinearAnalogComponentElements : ComponentElements
+	{
+		public LinearAnalogComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
+		public LinearAnalogComponentElements(IVclContainer container, string property_name, LinearAnalogComponentElements other) : base(container, property_name, other) { }
+	}
+	public class ClockComponentElements : ComponentElements
+	{
+		public ClockComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ClockComponentElements(IVclContainer container, string property_name, ClockComponentElements other) : base(container, property_name, other) { }
+	}
+	public class MatrixComponentElements : ComponentElements
+	{
+		public MatrixComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
+		public MatrixComponentElements(IVclContainer container, string property_name, MatrixComponentElements other) : base(container, property_name, other) { }
+	}
+
+	public class ElementSize : BasicControlProperty
+	{
+		public ElementSize(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ElementSize(IVclContainer container, string property_name, ElementSize other) : base(container, property_name, other) { }
+	}
 	public class Element2DSize : BasicControlProperty
 	{
 		public Element2DSize(IVclContainer container, string property_name) : base(container, property_name) { }
 		public Element2DSize(IVclContainer container, string property_name, Element2DSize other) : base(container, property_name, other) { }
 	}
-
-	public class ProportionalControlBorder : BasicControlProperty
+	public class Caption : BasicControlProperty
 	{
-		public ProportionalControlBorder(IVclContainer container, string property_name) : base(container, property_name) { }
-		public ProportionalControlBorder(IVclContainer container, string property_name, ProportionalControlBorder other) : base(container, property_name, other) { }
+		public Caption(IVclContainer container, string property_name) : base(container, property_name) { }
+		public Caption(IVclContainer container, string property_name, Caption other) : base(container, property_name, other) { }
 	}
-
-	public class GaugeComponentElements : BasicControlProperty
+	public class ControlFont : BasicControlProperty
 	{
-		public GaugeComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
-		public GaugeComponentElements(IVclContainer container, string property_name, GaugeComponentElements other) : base(container, property_name, other) { }
+		public ControlFont(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ControlFont(IVclContainer container, string property_name, ControlFont other) : base(container, property_name, other) { }
 	}
-
+	public class Rotation : BasicControlProperty
+	{
+		public Rotation(IVclContainer container, string property_name) : base(container, property_name) { }
+		public Rotation(IVclContainer container, string property_name, Rotation other) : base(container, property_name, other) { }
+	}
+	public class GPBrush : BasicControlProperty
+	{
+		public GPBrush(IVclContainer container, string property_name) : base(container, property_name) { }
+		public GPBrush(IVclContainer container, string property_name, GPBrush other) : base(container, property_name, other) { }
+	}
 	public class GPColorItems : BasicControlProperty
 	{
 		public GPColorItems(IVclContainer container, string property_name) : base(container, property_name) { }
 		public GPColorItems(IVclContainer container, string property_name, GPColorItems other) : base(container, property_name, other) { }
 	}
+	public class ColorItems : BasicControlProperty
+	{
+		public ColorItems(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ColorItems(IVclContainer container, string property_name, ColorItems other) : base(container, property_name, other) { }
+	}
+	public class ProportionalControlBorder : BasicControlProperty
+	{
+		public ProportionalControlBorder(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ProportionalControlBorder(IVclContainer container, string property_name, ProportionalControlBorder other) : base(container, property_name, other) { }
+	}
+	public class RectControlBorder : BasicControlProperty
+	{
+		public RectControlBorder(IVclContainer container, string property_name) : base(container, property_name) { }
+		public RectControlBorder(IVclContainer container, string property_name, RectControlBorder other) : base(container, property_name, other) { }
+	}
+
+	/// <summary>An item of a colour collection.</summary>
+	public class ColorItem : VclCollectionItem
+	{
+		public ColorItem(int handle) : base(handle) { }
+		public ColorItem(IVclContainer container, int handle) : base(container, handle) { }
+		public ColorItem(IVclContainer container, int handle, ColorItem other) : base(container, handle, other) { }
+		public ColorItem(IVclContainer container, string property_name) : base(container, property_name) { }
+		public ColorItem(IVclContainer container, string property_name, ColorItem other) : base(container, property_name, other) { }
+		public ColorItem(IVclContainer container) : base(container) { }
+		public ColorItem() { }
+	}
+
+	public abstract class BasicColorItems<T> : VclCollectionProperty<T> where T : VclCollectionItem
+	{
+		public BasicColorItems(int handle) : base(handle) { }
+		public BasicColorItems(IVclContainer container, int handle) : base(container, handle) { }
+		public BasicColorItems(IVclContainer container, int handle, BasicColorItems<T> other) : base(container, handle, other) { }
+		public BasicColorItems(IVclContainer container, string property_name) : base(container, property_name) { }
+		public BasicColorItems(IVclContainer container, string property_name, BasicColorItems<T> other) : base(container, property_name, other) { }
+		public BasicColorItems(IVclContainer container) : base(container) { }
+		public BasicColorItems() { }
+	}
 
 	public enum LevelDetectMode { Triggered }
-
-	public class ComponentElements : BasicControlProperty
-	{
-		public ComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
-		public ComponentElements(IVclContainer container, string property_name, ComponentElements other) : base(container, property_name, other) { }
-	}
+	public enum BevelStyle { Lowered, bevRaised }
+	public enum BorderShape { bsLine }
+	public enum ElementColorType { Both }
 }

@@ -209,6 +209,14 @@ namespace Vcl
 		}
 	}
 
+	/// <summary>The binary data a designer persists for a property object.</summary>
+	public class VclBinaryData
+	{
+		object m_Owner;
+
+		public void SetOwner(object owner) { m_Owner = owner; }
+	}
+
 	public class VCLCustomCollectionEditor<TCollection, TItem> : System.ComponentModel.Design.CollectionEditor
 	{
 		public VCLCustomCollectionEditor(Type type) : base(type) { }
@@ -233,4 +241,5 @@ namespace Vcl
 namespace Vcl.Drawing
 {
 	public enum VCLColorType { tlLedActive }
+	public enum ColorValueType { ColorWithAlphaInt }
 }

@@ -5,7 +5,6 @@ using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixvotix.Runtime;
 using Ixvotix.SignalLab;
 
 namespace Ixvotix.InstrumentLab

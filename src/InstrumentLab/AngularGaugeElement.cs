@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixvotix.Runtime;
 using Ixvotix.SignalLab;
 
 namespace Ixvotix.InstrumentLab

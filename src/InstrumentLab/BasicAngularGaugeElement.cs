@@ -3,7 +3,6 @@ using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using Ixvotix.Runtime;
 using Ixvotix.SignalLab;
 
 namespace Ixvotix.InstrumentLab

@@ -1,10 +1,7 @@
 namespace Ixvotix.InstrumentLab
 {
-using Ixvotix.Native;
 using System;
 using System.ComponentModel;
-using Ixvotix.PlatformUtils;
-using Ixvotix.Extensions;
 using Vcl;
 
 	/// <summary>

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Vcl;
 using Vcl.Native;
-using Ixvotix.Types;
 using Ixvotix.Design.InstrumentLab;
 
 namespace Ixvotix.InstrumentLab

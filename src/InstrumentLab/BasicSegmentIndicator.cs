@@ -3,39 +3,8 @@ using System.ComponentModel;
 using System.Drawing.Design;
 
 using Vcl;
-using Vcl.Types;
-using Vcl.Classes;
-using Vcl.About;
-using Vcl.Graphics;
-using Vcl.Using;
 using System.Runtime.InteropServices;
-using Vcl.Controls;
-using Vcl.Menus;
-using Vcl.Storage;
-using Vcl.VCLColors;
-using Vcl.Dialogs;
-using Vcl.StdCtrls;
-using Vcl.Forms;
-using Vcl.ComCtrls;
-using Vcl.Consts;
-using Vcl.Profiler;
-using Vcl.ClipBrd;
-using Vcl.AX;
-using Vcl.Mask;
-using Vcl.Styles;
-using Vcl.FMTBcd;
-using Base;
-using Bde.DBTables;
-using Vcl.VCLImageDS;
-using Vcl.VCLImageIsoDS;
-using Vcl.AppEvnts;
-using Variants;
-using Vcl.Touch;
-using Wintypes;
 
-using Ixvotix.PascalTypes;
-using Ixvotix.Types;
-using Ixvotix.Unsafe;
 using OpenWire;
 
 namespace Ixvotix.InstrumentLab
@@ -175,9 +144,16 @@ public class BasicSegmentIndicator : SignalLab.BasicColorControl
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 	public SegmentsType SegmentsType
 	{
-		// Write-only property. With no handle the value goes to temporary storage, which is
-		// created on first use. With a handle and no pending storage, it is written to the native
-		// "SegmentsType" property as an int.
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.SegmentsType.Get();
+			else
+				if( Get_Own_Handle() != 0 )
+					return (SegmentsType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "SegmentsType" );
+				else
+					return SegmentsType._7Segments;
+		}
 		set
 		{
 			// Storage is created only when there is no handle. Once storage exists, it takes every

@@ -4,11 +4,9 @@ using System.ComponentModel;
 using System.Security.Permissions;
 using OpenWire;
 using Ixvotix;
-using Ixvotix.Types;
 using System.Windows.Forms;
 using Ixvotix.SignalLab;
 using Ixvotix.Design;
-using Ixvotix.Basic;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
 

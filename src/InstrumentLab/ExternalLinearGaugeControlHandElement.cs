@@ -1,9 +1,6 @@
 namespace Ixvotix.InstrumentLab
 {
-using Ixvotix.Native;
 using System.ComponentModel;
-using Ixvotix.PlatformUtils;
-using Ixvotix.Extensions;
 using Vcl;
 using OpenWire;
 

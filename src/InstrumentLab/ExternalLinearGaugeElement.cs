@@ -6,9 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Vcl;
 using Vcl.Native;
-using Ixvotix.Storage;
 using OpenWire.Proxy;
-using Ixvotix.Types;
 using Ixvotix.Design.InstrumentLab;
 
 namespace Ixvotix.InstrumentLab

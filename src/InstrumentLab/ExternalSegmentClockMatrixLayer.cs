@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using Vcl;
 using Vcl.Drawing;
-using Vcl.Graphics;
-using Vcl.Controls;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Vcl.Native;

@@ -1,5 +1,4 @@
 using Ixvotix.InstrumentLab.Native;
-using Microsoft.VisualC;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;

@@ -8,7 +8,7 @@ namespace Ixvotix.InstrumentLab
 	[ToolboxBitmap( typeof( GlassPanel ) )]
 	[Description( @"Rectangular, or elliptic panel covered with glass." )]   
 	[ToolboxItem(true)]
-	[TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+	[TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 	public // Do not remove - marker for the converter!
 	class GlassPanel : Ixvotix.SignalLab.BasicControl
 	{
@@ -241,7 +241,7 @@ namespace Ixvotix.InstrumentLab
 
 	}
 
-	[TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+	[TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 	[Description( @"Layer drawing rectangular, or elliptic panel covered with glass." )]   
 	[ToolboxItem(false)]
 	public // Do not remove - marker for the converter!
@@ -357,7 +357,7 @@ namespace Ixvotix.InstrumentLab
 
 	}
 
-	[TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+	[TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 	[Description( @"Component element drawing rectangular, or elliptic panel covered with glass." )]   
 	[ToolboxItem(false)]
 	public // Do not remove - marker for the converter!
@@ -524,7 +524,7 @@ namespace Ixvotix.InstrumentLab
 
 	}
 
-	[TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+	[TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 	[Description( @"Matrix layer drawing rectangular, or elliptic panel covered with glass." )]   
 	[ToolboxItem(false)]
 	public // Do not remove - marker for the converter!

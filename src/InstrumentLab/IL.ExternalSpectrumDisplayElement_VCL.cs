@@ -4,14 +4,8 @@ using System.Drawing.Design;
 
 using Vcl;
 using Vcl.Native;
-using Vcl.Clipboard;
-using Vcl.RunTime;
 
-using Ixvotix.Types;
-using Ixvotix.Native.Gdi;
-using Ixvotix.Types.StructuresCustomSerial;
 using Ixvotix.SignalLab;
-using Ixvotix.BasicTypes;
 
 
 

@@ -4,13 +4,8 @@ using System.Drawing.Design;
 
 using Vcl;
 using Vcl.Native;
-using Vcl.Clipboard;
 
-using Ixvotix.Native.Gdi;
-using Ixvotix.Types.StructuresCustomSerial;
-using Ixvotix.Types.StructuresCustomConversion;
 using Ixvotix.SignalLab;
-using Ixvotix.BasicTypes;
 
 
 

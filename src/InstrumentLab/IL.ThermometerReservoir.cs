@@ -1,14 +1,10 @@
 using System;
 using System.Drawing.Design;
 
-using Ixvotix.Types;
-using Ixvotix.Types.StructuresCustomSerial;
 using Vcl;
 using Vcl.Native;
-using Vcl.Clipboard;
 
 using Ixvotix.SignalLab;
-using Ixvotix.BasicTypes;
 
 
 

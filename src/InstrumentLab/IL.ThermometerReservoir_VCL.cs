@@ -3,16 +3,10 @@ using System.Drawing.Design;
 using System.ComponentModel;
 using System.Drawing;
 
-using Ixvotix.Native.Gdi;
-using Ixvotix.Types;
-using Ixvotix.Types.StructuresCustomSerial;
-using Ixvotix.Types.StructuresCustomConversion;
 using Vcl;
 using Vcl.Native;
-using Vcl.Clipboard;
 
 using Ixvotix.SignalLab;
-using Ixvotix.BasicTypes;
 
 
 

@@ -1,6 +1,6 @@
 namespace Ixvotix.InstrumentLab
 {
-	[System.ComponentModel.TypeConverter(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+	[System.ComponentModel.TypeConverter(typeof(Vcl.VCLCopmonentConverter))]
 	[System.ComponentModel.ToolboxItem(false)]
 	[System.ComponentModel.Description("Component element drawing external user controllable data angular gauge hand.")]
 	public class ExternalGaugeControlHandElement : BasicExternalGaugeHandElement

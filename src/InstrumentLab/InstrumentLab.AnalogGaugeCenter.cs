@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Design;
-using Vcl.Interop;
 using Vcl.Native;
 using Vcl;
 

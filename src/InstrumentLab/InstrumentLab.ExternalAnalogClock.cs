@@ -94,6 +94,16 @@ public OpenWire.Proxy.SinkPin InputPin
 [Description("Specifies the time source.")]
 public TimeSource TimeSource
 {
+	get
+	{
+		if( __VCL_TMP_Storage__ != null )
+			return __VCL_TMP_Storage__.TimeSource.Get();
+		else
+			if( Get_Own_Handle() != 0 )
+				return (TimeSource)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "TimeSource" );
+			else
+				return TimeSource.tsClock;
+	}
 	set
     {
         // Without an own handle the value is buffered, and the storage is created on demand. While

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Design;
-using Vcl.Interop;
 using Vcl.Native;
 using Vcl;
 

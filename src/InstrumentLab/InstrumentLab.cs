@@ -96,6 +96,16 @@ public class ExternalClockHandElement : Ixvotix.InstrumentLab.BasicClockHand
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	public TimeSource TimeSource
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.TimeSource.Get();
+			else
+				if( Get_Own_Handle() != 0 )
+					return (TimeSource)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "TimeSource" );
+				else
+					return TimeSource.Local;
+		}
 		set
 		{
 			// With no native handle and no storage yet, storage is created on demand, so a value

@@ -557,10 +557,18 @@ namespace Ixvotix.InstrumentLab
         [Browsable(true)]
         public ProgressBarGaugeKind Kind
         {
+        	get
+        	{
+        		if( __VCL_TMP_Storage__ != null )
+        			return __VCL_TMP_Storage__.Kind.Get();
+        		else
+        			if( Get_Own_Handle() != 0 )
+        				return (ProgressBarGaugeKind)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Kind" );
+        			else
+        				return ProgressBarGaugeKind.DynamicBar;
+        	}
 	        set
 	        {
-		        // Kind is set-only. Without a handle the value is buffered in storage. With a
-		        // handle and no storage it goes straight to the control as an integer.
 		        if( ( this.Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 			        __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 

@@ -137,6 +137,16 @@ namespace Ixvotix.InstrumentLab
     [System.ComponentModel.Editor(typeof(Ixvotix.Design.InstrumentLab.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
     public TimeSource	TimeSource
     {
+    	get
+    	{
+    		if( __VCL_TMP_Storage__ != null )
+    			return __VCL_TMP_Storage__.TimeSource.Get();
+    		else
+    			if( Get_Own_Handle() != 0 )
+    				return (TimeSource)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "TimeSource" );
+    			else
+    				return TimeSource.None;
+    	}
       // TimeSource follows the same rule as Value: buffer while there is no handle, otherwise
       // write the enum as an integer to the native instance.
       set

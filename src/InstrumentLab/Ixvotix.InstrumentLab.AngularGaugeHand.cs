@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
-using Ixvotix.Types;
 using Ixvotix.SignalLab;
 using System.Drawing.Design;
 using Ixvotix.Design.InstrumentLab;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Security.Permissions;
 using Microsoft.Win32;
-using Microsoft.VisualC;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Vcl;

@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using Microsoft.Win32;
-using Microsoft.VisualC;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Vcl;

@@ -47,8 +47,6 @@ public partial class LevelDetectLedElement : InstrumentLab.BasicLevelDetectLedEl
 		if( __VCL_TMP_Storage__ == null )
 		{
 			__T_VCL_TMP_STORAGE__ vStorage = new  __T_VCL_TMP_STORAGE__();
-			// Mode is read here but the Mode property has only a setter, so this line does not
-			// compile as shown.
 			if( Get_Own_Handle() != 0 )
 			{
 				vStorage.Mode.Set( this.Mode  );

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Vcl;
 using Vcl.Native;
-using Ixvotix.Types;
 using Ixvotix.SignalLab;
 using Ixvotix.Design.InstrumentLab;
 

@@ -61,8 +61,16 @@ namespace Ixvotix.InstrumentLab
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public BevelStyle Style
         {
-            // Style has a setter only, so code here never reads Style back from a buffer. Writes
-            // are buffered while there is no handle, or while a buffer exists.
+        	get
+        	{
+        		if( __VCL_TMP_Storage__ != null )
+        			return __VCL_TMP_Storage__.Style.Get();
+        		else
+        			if( Get_Own_Handle() != 0 )
+        				return (BevelStyle)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Style" );
+        			else
+        				return BevelStyle.Lowered;
+        	}
             set {
             if (( this.Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
                 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using OpenWire;
-using OpenWire.Design;
 using Ixvotix.InstrumentLab.Native;
-using Ixvotix.Design.CoreLab;
 using System.Xml.Serialization;
 
 using Microsoft.CSharp;
@@ -195,7 +193,7 @@ if( __VCL_TMP_Storage__ == null )
 // The current Mode is captured only while a handle exists. Otherwise the slot stays unassigned,
 // and restoring it later leaves the native default in place. Storage that already exists is never
 // overwritten.
-if( Get_Own_Handle() != IntPtr.Zero )
+if( Get_Own_Handle() != 0 )
     {
     Storage.Mode. Set( this.Mode );
     }
@@ -210,7 +208,7 @@ base.VCL_PopulateStorage( InvalidateHandle );
 public override void VCL_PopulateFromStorage()
 {
 // Without a handle, the storage is kept so that it can be applied on a later call.
-if( Get_Own_Handle() != IntPtr.Zero && __VCL_TMP_Storage__ != null )
+if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 {
 __T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
 // The field is cleared before Mode is assigned so that the setter writes to the native handle
@@ -305,7 +303,7 @@ get
 	if( __VCL_TMP_Storage__ != null )
 	    return __VCL_TMP_Storage__.Mode.Get();
 	else
-	    if( Get_Own_Handle() != IntPtr.Zero )
+	    if( Get_Own_Handle() != 0 )
 	        return (GaugeMinMaxMode)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
 	    else
 	        return GaugeMinMaxMode.MinMax;
@@ -314,7 +312,7 @@ set
 {
 // With no native handle yet, the value is parked in temporary storage. Once storage exists, every
 // write goes there, even after a handle appears, until VCL_PopulateFromStorage moves it across.
-if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
     {
 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
     }
@@ -578,7 +576,7 @@ if( __VCL_TMP_Storage__ == null )
 {
     __T_VCL_TMP_STORAGE__ Storage = new __T_VCL_TMP_STORAGE__();
 
-if( Get_Own_Handle() != IntPtr.Zero )
+if( Get_Own_Handle() != 0 )
     {
     Storage.Value. Set( this.Value );
     }
@@ -592,7 +590,7 @@ base.VCL_PopulateStorage( InvalidateHandle );
 
 public override void VCL_PopulateFromStorage()
 {
-if( Get_Own_Handle() != IntPtr.Zero && __VCL_TMP_Storage__ != null )
+if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 {
 // The field is cleared first so that the Value setter reaches the native handle rather than this
 // storage.
@@ -640,7 +638,7 @@ public double Value
 	if( __VCL_TMP_Storage__ != null )
 	    return __VCL_TMP_Storage__.Value.Get();
 	else
-	    if( Get_Own_Handle() != IntPtr.Zero )
+	    if( Get_Own_Handle() != 0 )
 	        return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Value" );
 	    else
 	        return 0;
@@ -649,7 +647,7 @@ public double Value
     {
 // The same rule as Mode: with no handle the value is kept in storage, and it is applied by
 // VCL_PopulateFromStorage.
-if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
     {
 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
     }

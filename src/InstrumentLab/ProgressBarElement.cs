@@ -6,7 +6,7 @@ namespace Ixvotix.InstrumentLab
 {
 [ Description("Component element drawing internal data progress bar.") ]
 [ToolboxItem(false)]
-[ TypeConverter( typeof( Ixvotix.Vcl.VCLCopmonentConverter ) )]
+[ TypeConverter( typeof( Vcl.VCLCopmonentConverter ) )]
 	public class ProgressBarElement : Ixvotix.InstrumentLab.BasicProgressBarElement
 	{
 		private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace Ixvotix.InstrumentLab
 {
 [ToolboxBitmap(typeof( Ixvotix.InstrumentLab.ProgressBar ))]
-[ TypeConverter( typeof( Ixvotix.Vcl.VCLCopmonentConverter ) )]
+[ TypeConverter( typeof( Vcl.VCLCopmonentConverter ) )]
 [ Designer( typeof( Ixvotix.Design.InstrumentLab.LocalControlDesigner ) )]
 [ Description( "Progress bar." ) ]
 [ ToolboxItem( true ) ]

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace Ixvotix.InstrumentLab
 {
 [ Description( "Layer drawing progress bar." ) ]
-[ TypeConverter( typeof( Ixvotix.Vcl.VCLCopmonentConverter ) )]
+[ TypeConverter( typeof( Vcl.VCLCopmonentConverter ) )]
 [ ToolboxItem( false ) ]
 	public class ProgressBarLayer : Ixvotix.InstrumentLab.ExternalProgressBar
 	{

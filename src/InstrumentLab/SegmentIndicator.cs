@@ -4,40 +4,9 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 
 using Vcl;
-using Vcl.Types;
-using Vcl.Classes;
-using Vcl.About;
-using Vcl.Graphics;
-using Vcl.Using;
 using System.Runtime.InteropServices;
-using Vcl.Controls;
-using Vcl.Menus;
-using Vcl.Storage;
-using Vcl.VCLColors;
-using Vcl.Dialogs;
-using Vcl.StdCtrls;
-using Vcl.Forms;
-using Vcl.ComCtrls;
-using Vcl.Consts;
-using Vcl.Profiler;
-using Vcl.ClipBrd;
-using Vcl.AX;
-using Vcl.Mask;
-using Vcl.Styles;
-using Vcl.FMTBcd;
-using Base;
-using Bde.DBTables;
-using Vcl.VCLImageDS;
-using Vcl.VCLImageIsoDS;
-using Vcl.AppEvnts;
-using Variants;
-using Vcl.Touch;
-using Wintypes;
 
 using Ixvotix.Design.InstrumentLab;
-using Ixvotix.PascalTypes;
-using Ixvotix.Types;
-using Ixvotix.Unsafe;
 using OpenWire;
 
 namespace Ixvotix.InstrumentLab

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System;
 using Vcl;
 using Vcl.Drawing;
-using Vcl.Graphics;
-using Vcl.Controls;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Vcl.Native;

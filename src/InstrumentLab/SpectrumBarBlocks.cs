@@ -6,11 +6,6 @@ using System.Drawing.Design;
 using System.ComponentModel;
 
 
-using Ixvotix.Collections;
-using Ixvotix.Graphics;
-using Ixvotix.InvalidateableObject;
-using Ixvotix.PlatformBasic;
-using Ixvotix.PlatformVCLBasic;
 
 using Ixvotix.SignalLab;
 

@@ -71,6 +71,16 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public Ixvotix.SignalLab.BevelStyle Style
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Style.Get();
+				else
+					if( Get_Own_Handle() != 0 )
+						return (Ixvotix.SignalLab.BevelStyle)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Style" );
+					else
+						return Ixvotix.SignalLab.BevelStyle.bevRaised;
+			}
 			set
 			{
 				// With no native control and no storage yet, storage is created on demand so the
@@ -435,6 +445,16 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public Ixvotix.SignalLab.BorderShape Shape
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Shape.Get();
+				else
+					if( Get_Own_Handle() != 0 )
+						return (Ixvotix.SignalLab.BorderShape)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Shape" );
+					else
+						return Ixvotix.SignalLab.BorderShape.bsLine;
+			}
 			set
 			{
 				// Same on-demand storage rule as Color: without a handle, a value is never sent to

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using Vcl;
 using Vcl.Native;
-using Vcl.Graphics;
 using OpenWire;
-using Ixvotix.PascalTypes;
 using System.Runtime.InteropServices;
 using Ixvotix;
 using Ixvotix.InstrumentLab;
@@ -477,6 +475,16 @@ namespace Ixvotix.InstrumentLab
 		[Editor(typeof(Ixvotix.Design.InstrumentLab.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public Ixvotix.InstrumentLab.SegmentsType SegmentsType
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.SegmentsType.Get();
+				else
+					if( Get_Own_Handle() != 0 )
+						return (Ixvotix.InstrumentLab.SegmentsType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "SegmentsType" );
+					else
+						return Ixvotix.InstrumentLab.SegmentsType.Segments16;
+			}
 			set
 			{
 				// With no handle yet, the value goes into temporary storage, created when needed;
