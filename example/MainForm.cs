@@ -12,11 +12,25 @@ namespace Example
 		public readonly Label Changes = new Label();
 		public readonly LevelLed LevelLed = new LevelLed();
 		public readonly MultiLed MultiLed = new MultiLed();
+		public readonly AngularGauge AngularGauge = new AngularGauge();
+		public readonly LinearGauge LinearGauge = new LinearGauge();
+		public readonly Ixvotix.InstrumentLab.ProgressBar ProgressBar = new Ixvotix.InstrumentLab.ProgressBar();
+		public readonly Thermometer Thermometer = new Thermometer();
+		public readonly AnalogClock AnalogClock = new AnalogClock();
+		public readonly SegmentClock SegmentClock = new SegmentClock();
+		public readonly SegmentGauge SegmentGauge = new SegmentGauge();
+		public readonly SegmentText SegmentText = new SegmentText();
+		public readonly SegmentIndicator SegmentIndicator = new SegmentIndicator();
+		public readonly MatrixDisplay MatrixDisplay = new MatrixDisplay();
+		public readonly TextMatrixLayer TextLayer = new TextMatrixLayer();
+		public readonly SpectrumDisplay SpectrumDisplay = new SpectrumDisplay();
+		public readonly GlassPanel GlassPanel = new GlassPanel();
+		public readonly AngularGaugeLayer PanelGauge = new AngularGaugeLayer();
 
 		public MainForm()
 		{
 			Text = "Instrument Lab";
-			ClientSize = new Size(420, 300);
+			ClientSize = new Size(1000, 720);
 
 			Led.Location = new Point(10, 10);
 			Led.BackColor = Color.Lime;
@@ -43,7 +57,42 @@ namespace Example
 			Alarm.Color = Color.Red;
 			Alarm.Value = true;
 
-			Controls.AddRange(new Control[] { Led, Changes, Toggle, LevelLed, MultiLed });
+			AngularGauge.SetBounds(10, 110, 200, 200);
+			AngularGauge.Max = 100;
+			AngularGauge.Value = 40;
+
+			LinearGauge.SetBounds(220, 110, 80, 200);
+			LinearGauge.Value = 60;
+
+			ProgressBar.SetBounds(310, 110, 200, 30);
+			ProgressBar.Value = 30;
+
+			Thermometer.SetBounds(520, 110, 60, 200);
+			Thermometer.Value = 25;
+
+			AnalogClock.SetBounds(590, 110, 200, 200);
+
+			SegmentClock.SetBounds(10, 320, 300, 80);
+			SegmentGauge.SetBounds(320, 320, 200, 80);
+			SegmentGauge.Value = 123;
+			SegmentText.SetBounds(530, 320, 250, 80);
+			SegmentText.Text = "HELLO";
+			SegmentIndicator.SetBounds(790, 320, 60, 80);
+
+			MatrixDisplay.SetBounds(10, 410, 450, 280);
+			MatrixDisplay.Layers.Add(TextLayer);
+
+			SpectrumDisplay.SetBounds(470, 410, 250, 280);
+			SpectrumDisplay.BackColor = Color.Black;
+
+			GlassPanel.SetBounds(730, 410, 250, 280);
+			PanelGauge.SetBounds(20, 20, 200, 200);
+			GlassPanel.Controls.Add(PanelGauge);
+			GlassPanel.Elements.Add(PanelGauge);
+
+			Controls.AddRange(new Control[] { Led, Changes, Toggle, LevelLed, MultiLed, AngularGauge, LinearGauge,
+				ProgressBar, Thermometer, AnalogClock, SegmentClock, SegmentGauge, SegmentText, SegmentIndicator,
+				MatrixDisplay, SpectrumDisplay, GlassPanel });
 		}
 
 		[STAThread]
