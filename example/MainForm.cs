@@ -58,35 +58,47 @@ namespace Example
 			Alarm.Value = true;
 
 			AngularGauge.SetBounds(10, 110, 200, 200);
+			AngularGauge.BackColor = Color.SteelBlue;
 			AngularGauge.Max = 100;
 			AngularGauge.Value = 40;
 
 			LinearGauge.SetBounds(220, 110, 80, 200);
+			LinearGauge.BackColor = Color.SlateGray;
 			LinearGauge.Value = 60;
 
 			ProgressBar.SetBounds(310, 110, 200, 30);
+			ProgressBar.BackColor = Color.DarkSeaGreen;
 			ProgressBar.Value = 30;
 
 			Thermometer.SetBounds(520, 110, 60, 200);
+			Thermometer.BackColor = Color.LightCoral;
 			Thermometer.Value = 25;
 
 			AnalogClock.SetBounds(590, 110, 200, 200);
+			AnalogClock.BackColor = Color.Wheat;
 
 			SegmentClock.SetBounds(10, 320, 300, 80);
+			SegmentClock.BackColor = Color.Black;
 			SegmentGauge.SetBounds(320, 320, 200, 80);
+			SegmentGauge.BackColor = Color.DarkSlateGray;
 			SegmentGauge.Value = 123;
 			SegmentText.SetBounds(530, 320, 250, 80);
+			SegmentText.BackColor = Color.Navy;
 			SegmentText.Text = "HELLO";
 			SegmentIndicator.SetBounds(790, 320, 60, 80);
+			SegmentIndicator.BackColor = Color.Maroon;
 
 			MatrixDisplay.SetBounds(10, 410, 450, 280);
+			MatrixDisplay.BackColor = Color.DimGray;
 			MatrixDisplay.Layers.Add(TextLayer);
 
 			SpectrumDisplay.SetBounds(470, 410, 250, 280);
 			SpectrumDisplay.BackColor = Color.Black;
 
 			GlassPanel.SetBounds(730, 410, 250, 280);
+			GlassPanel.BackColor = Color.CadetBlue;
 			PanelGauge.SetBounds(20, 20, 200, 200);
+			PanelGauge.BackColor = Color.LightSteelBlue;
 			GlassPanel.Controls.Add(PanelGauge);
 			GlassPanel.Elements.Add(PanelGauge);
 
