@@ -18,6 +18,7 @@ namespace Vcl.Native
 			public readonly List<int> Items = new List<int>();
 			public readonly Dictionary<string, object> Events = new Dictionary<string, object>();
 			public int Parent;
+			public string ClassName;
 		}
 
 		static readonly Dictionary<int, NativeObject> s_Objects = new Dictionary<int, NativeObject>();
@@ -43,7 +44,7 @@ namespace Vcl.Native
 			if(!s_LoadedClasses.Contains(className))
 				throw new InvalidOperationException("The native library of " + className + " is not loaded.");
 
-			s_Objects.Add(++s_LastHandle, new NativeObject());
+			s_Objects.Add(++s_LastHandle, new NativeObject { ClassName = className });
 			return s_LastHandle;
 		}
 
@@ -77,6 +78,7 @@ namespace Vcl.Native
 		}
 
 		internal static int GetParent(int handle) { return Find(handle).Parent; }
+		internal static string GetClassName(int handle) { return Find(handle).ClassName; }
 
 		/// <summary>A min/max hand's Reset: the table counts the resets under "Resets".</summary>
 		internal static void Reset(int handle) { VCL_SetIntegerProperty(handle, "Resets", VCL_GetIntegerProperty(handle, "Resets") + 1); }

@@ -57,13 +57,17 @@ namespace Ixvotix.SignalLab
 
 		/// <summary>
 		/// Remembers the native class; the native object is made now when Flag is true, else when
-		/// the control is placed on a parent.
+		/// the control is placed on a parent (or in an instrument's elements).
 		/// </summary>
 		protected void OpenVcl(string ClassName, bool FormInitSection, bool Flag)
 		{
-			m_ClassName = ClassName;
-			if(Flag && m_Handle == 0)
+			if(Flag && (m_Handle == 0 || ClassName != m_ClassName))
+			{
+				// A derived class opens its own native class in place of the one its base opened.
+				Access.DestroyObject(m_Handle);
 				m_Handle = Access.CreateObject(ClassName);
+			}
+			m_ClassName = ClassName;
 		}
 
 		protected void Remove_VCL_Child(object child)

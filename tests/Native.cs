@@ -12,6 +12,12 @@ namespace Ixvotix.InstrumentLab.Tests
 			return ((Vcl.IVclObject)instrument).Handle;
 		}
 
+		/// <summary>The native class the instrument's object was opened with.</summary>
+		public static string ClassOf(object instrument)
+		{
+			return Vcl.Native.Access.GetClassName(HandleOf(instrument));
+		}
+
 		public static int Int(object instrument, string name)
 		{
 			return Vcl.Native.Access.VCL_GetIntegerProperty(HandleOf(instrument), name);

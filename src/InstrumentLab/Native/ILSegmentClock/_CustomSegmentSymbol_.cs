@@ -32,6 +32,7 @@ public class _CustomSegmentSymbol_ : _CustomSegmentSymbolBase_
 	public void RemoveReff( Int32 aHandle, string aEventName, Ixvotix.InstrumentLab.CustomSegmentSymbol aDelegate )
 	{
 		// The native link is cleared only when no handler remains.
+		mCallBack = aDelegate;
 		if( aDelegate == null )
 			ClearReff( aHandle, aEventName );
 	}

@@ -37,6 +37,7 @@ namespace Ixvotix.InstrumentLab.Native.ILSegmentGauge
 		
 		public void RemoveReff ( int aHandle, string aEventName, Ixvotix.InstrumentLab.CustomSegmentSymbol aDelegate )
 		{
+			mCallBack = aDelegate;
 			if ( aDelegate == null )
 				ClearReff ( aHandle, aEventName );
 		}

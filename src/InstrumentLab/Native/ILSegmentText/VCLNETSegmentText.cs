@@ -39,6 +39,7 @@ namespace Ixvotix.InstrumentLab.Native.ILSegmentText
 		{
 			// The native hook stays in place while any handler remains, and is cleared only once
 			// the combined delegate becomes null.
+			mCallBack = aDelegate;
 			if(aDelegate == null)
 				ClearReff(aHandle, aEventName);
 		}
