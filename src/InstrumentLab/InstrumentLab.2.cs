@@ -137,8 +137,7 @@ namespace Ixvotix.InstrumentLab
 				// early during construction and is not re-entered. The counter is lowered
 				// afterwards so later calls work normally.
 				m_InUpdate++;
-				// A non-null root is treated as already opened, so OpenVcl is skipped here.
-				_VCL_InitializeDefaults( FormInitSection, (root != null)?(true):(false) );
+				_VCL_InitializeDefaults( (root != null)?(true):(false), true );
 				m_InUpdate--;
 				__vcl_result = true;
 			}
@@ -156,7 +155,7 @@ namespace Ixvotix.InstrumentLab
 			try
 			{
 				m_InUpdate++;
-				_VCL_InitializeDefaults( FormInitSection, (root != null)?(true):(false) );
+				_VCL_InitializeDefaults( (root != null)?(true):(false), false );
 				m_InUpdate--;
 				__vcl_result = true;
 			}
@@ -192,7 +191,7 @@ namespace Ixvotix.InstrumentLab
 			try
 			{
 				m_InUpdate++;
-				_VCL_InitializeDefaults( false, (root != null)?(true):(false) );
+				_VCL_InitializeDefaults( (root != null)?(true):(false), false );
 				m_InUpdate--;
 				__vcl_result = true;
 			}
