@@ -10,7 +10,7 @@ using Vcl.Native;
 
 namespace Ixvotix.SignalLab
 {
-	public class BasicControl : Control, IVclContainer, IVclObject, IVclParent
+	public class BasicControl : Control, IVclContainer, IVclObject
 	{
 		protected int m_InUpdate;
 		protected bool m_FromDesignMode;
@@ -18,7 +18,6 @@ namespace Ixvotix.SignalLab
 		protected bool m_IsDisposed;
 		int m_Handle;
 		string m_ClassName;
-		readonly System.Collections.Generic.List<VclProperty> m_Children = new System.Collections.Generic.List<VclProperty>();
 
 		public BasicControl(IComponent root, bool FormInitSection, bool Opened) : this(root) { }
 		public BasicControl(bool FormInitSection) : this(100) { }
@@ -42,7 +41,6 @@ namespace Ixvotix.SignalLab
 		}
 
 		int IVclObject.Handle { get { return m_Handle; } }
-		System.Collections.Generic.List<VclProperty> IVclParent.Children { get { return m_Children; } }
 		protected int Get_Own_Handle() { return m_Handle; }
 		protected int Get_VCL_Handle() { return m_Handle; }
 		public virtual bool Get_Has_Storage() { return false; }
@@ -92,7 +90,9 @@ namespace Ixvotix.SignalLab
 			{
 				MakeVCLInstance(true);
 				VCL_PopulateFromStorage();
-				VclProperty.PopulateChildren(this);
+				// The pass ends by dropping the storage of the sub-properties rebuilt while values
+				// were still stored, so that what is set on them later reaches the native objects.
+				VCL_DestroyIntStorge();
 			}
 		}
 

@@ -2,7 +2,6 @@
 // the container interface, temporary storage, and the design-time converter and editor.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.ComponentModel;
 using Vcl.Native;
 
@@ -20,12 +19,6 @@ namespace Vcl
 	internal interface IVclObject
 	{
 		int Handle { get; }
-	}
-
-	/// <summary>A container that knows the property objects built on it; internal to the runtime.</summary>
-	internal interface IVclParent
-	{
-		List<VclProperty> Children { get; }
 	}
 
 	/// <summary>One value held while there is no native object; Get() on an unset slot gives default(T).</summary>
@@ -46,11 +39,10 @@ namespace Vcl
 
 	/// <summary>A property object: its handle is the container's native child of its name.</summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class VclProperty : IVclContainer, IVclObject, IVclParent, IDisposable
+	public class VclProperty : IVclContainer, IVclObject, IDisposable
 	{
 		protected bool m_IsDisposed;
 		internal int m_Handle;
-		readonly List<VclProperty> m_Children = new List<VclProperty>();
 
 		internal static int HandleOf(IVclContainer container)
 		{
@@ -59,36 +51,14 @@ namespace Vcl
 		}
 
 		public VclProperty(int handle) { m_Handle = handle; }
-
-		public VclProperty(IVclContainer container, int handle) : this(handle)
-		{
-			var Parent = container as IVclParent;
-			if(Parent != null)
-				Parent.Children.Add(this);
-		}
-
-		public VclProperty(IVclContainer container, int handle, VclProperty other) : this(container, handle) { }
-		public VclProperty(IVclContainer container, string property_name) : this(container, Access.GetChild(HandleOf(container), property_name)) { }
+		public VclProperty(IVclContainer container, int handle) : this(handle) { }
+		public VclProperty(IVclContainer container, int handle, VclProperty other) : this(handle) { }
+		public VclProperty(IVclContainer container, string property_name) : this(Access.GetChild(HandleOf(container), property_name)) { }
 		public VclProperty(IVclContainer container, string property_name, VclProperty other) : this(container, property_name) { }
-		public VclProperty(IVclContainer container) : this(container, 0) { }
+		public VclProperty(IVclContainer container) : this(0) { }
 		public VclProperty() : this(0) { }
 
-		/// <summary>
-		/// Once a deferred container has its native object and has applied its own storage, the
-		/// property objects built on it meanwhile apply theirs, down the tree.
-		/// </summary>
-		internal static void PopulateChildren(IVclParent parent)
-		{
-			parent.Children.RemoveAll(Child => Child.m_IsDisposed);
-			foreach(VclProperty Child in parent.Children.ToArray())
-			{
-				Child.VCL_PopulateFromStorage();
-				PopulateChildren(Child);
-			}
-		}
-
 		int IVclObject.Handle { get { return m_Handle; } }
-		List<VclProperty> IVclParent.Children { get { return m_Children; } }
 		protected int Get_Own_Handle() { return m_Handle; }
 		protected int Get_VCL_Handle() { return m_Handle; }
 		public virtual bool Get_Has_Storage() { return false; }

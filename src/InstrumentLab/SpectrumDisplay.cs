@@ -83,6 +83,13 @@ namespace Ixvotix.InstrumentLab
 			_VCL_InitializeDefaults( FormInitSection, false );
 		}
 
+		public SpectrumDisplay( System.ComponentModel.IContainer container ) : base( container )
+		{
+			m_InUpdate ++;
+			_VCL_InitializeDefaults( container != null, false );
+			m_InUpdate --;
+		}
+
 		public SpectrumDisplay( System.ComponentModel.IComponent root ) : base( root )
 		{
 			m_InUpdate ++;
