@@ -96,12 +96,16 @@ namespace Vcl
 
 		public virtual void VCLUpdate() { }
 
-		/// <summary>Moves the item's values onto another native item (0: keeps them in storage).</summary>
+		/// <summary>
+		/// Moves the item's values onto another native item (0: keeps them in storage), then lets the
+		/// item rebuild its children on it.
+		/// </summary>
 		internal void Attach(int handle)
 		{
 			VCL_PopulateStorage(true);
 			m_Handle = handle;
 			VCL_PopulateFromStorage();
+			VCLUpdate();
 		}
 	}
 
