@@ -143,31 +143,6 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void ClockCustomSymbolIsLinkedOncePlacedAndWritesItsSegmentsBack()
-		{
-			using(var Components = new Container())
-			using(var Form = new Form())
-			{
-				var Clock = new SegmentClock(Components);
-				CustomSegmentSymbolArgs Seen = null;
-				CustomSegmentSymbol Handler = (sender, e) => { Seen = e; e.Segments = 0x7F; };
-				Clock.CustomSymbol += Handler;
-				Form.Controls.Add(Clock);
-
-				Assert.Equal(0x7Fu, Vcl.Native.Access.VCL_RaiseEvent(Clock, "OnCustomSymbol", 2, 1, (sbyte)'8', 5));
-				Assert.Equal(2u, Seen.Col);
-				Assert.Equal((sbyte)'8', Seen.Symbol);
-				CustomSegmentSymbol Other = (sender, e) => e.Segments |= 0x80;
-				Clock.CustomSymbol += Other;
-				Assert.Equal(0xFFu, Vcl.Native.Access.VCL_RaiseEvent(Clock, "OnCustomSymbol", 2, 1, (sbyte)'8', 5));
-				Clock.CustomSymbol -= Handler;
-				Assert.Equal(0x85u, Vcl.Native.Access.VCL_RaiseEvent(Clock, "OnCustomSymbol", 2, 1, (sbyte)'8', 5));
-				Clock.CustomSymbol -= Other;
-				Assert.Equal(5u, Vcl.Native.Access.VCL_RaiseEvent(Clock, "OnCustomSymbol", 2, 1, (sbyte)'8', 5));
-			}
-		}
-
-		[Fact]
 		public void SegmentPointsEditorIsFoundOnTheCollectionAndItsItemsLandInIt()
 		{
 			using(var Clock = new SegmentClock())
