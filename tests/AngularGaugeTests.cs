@@ -177,6 +177,12 @@ namespace Ixvotix.InstrumentLab.Tests
 
 				var Editor = (UITypeEditor)TypeDescriptor.GetEditor(Ranges, typeof(UITypeEditor));
 				Assert.Equal("AnalogGaugeRangesCollectionEditor", Editor.GetType().Name);
+				var Flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+				var Created = (AnalogGaugeRange)Editor.GetType().GetMethod("CreateInstance", Flags, null, new[] { typeof(Type) }, null)
+					.Invoke(Editor, new object[] { typeof(AnalogGaugeRange) });
+				Created.Range = 8;
+				Editor.GetType().GetMethod("SetItems", Flags).Invoke(Editor, new object[] { Ranges, new object[] { Ranges[0], Created } });
+				AssertInStep(Ranges, 7, 8);
 			}
 		}
 
