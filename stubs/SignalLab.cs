@@ -120,7 +120,7 @@ namespace Ixvotix.SignalLab
 		}
 	}
 
-	/// <summary>A control whose Text also crosses to the native side.</summary>
+	/// <summary>A control whose native side also takes a text type (SegmentText overrides it).</summary>
 	public class BasicColorControl : BasicControl
 	{
 		public BasicColorControl(IComponent root, bool FormInitSection, bool Opened) : base(root, FormInitSection, Opened) { }
@@ -247,8 +247,6 @@ namespace Ixvotix.SignalLab
 		public GPBasicFont() { }
 	}
 
-
-
 	/// <summary>
 	/// A collection of elements (layers, hands) placed in an instrument: an element added to it
 	/// becomes an item of the native collection, and is given up again when removed.
@@ -275,21 +273,25 @@ namespace Ixvotix.SignalLab
 		public GaugeComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
 		public GaugeComponentElements(IVclContainer container, string property_name, GaugeComponentElements other) : base(container, property_name, other) { }
 	}
+
 	public class AngularAnalogComponentElements : ComponentElements
 	{
 		public AngularAnalogComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
 		public AngularAnalogComponentElements(IVclContainer container, string property_name, AngularAnalogComponentElements other) : base(container, property_name, other) { }
 	}
+
 	public class LinearAnalogComponentElements : ComponentElements
 	{
 		public LinearAnalogComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
 		public LinearAnalogComponentElements(IVclContainer container, string property_name, LinearAnalogComponentElements other) : base(container, property_name, other) { }
 	}
+
 	public class ClockComponentElements : ComponentElements
 	{
 		public ClockComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
 		public ClockComponentElements(IVclContainer container, string property_name, ClockComponentElements other) : base(container, property_name, other) { }
 	}
+
 	public class MatrixComponentElements : ComponentElements
 	{
 		public MatrixComponentElements(IVclContainer container, string property_name) : base(container, property_name) { }
@@ -301,46 +303,55 @@ namespace Ixvotix.SignalLab
 		public ElementSize(IVclContainer container, string property_name) : base(container, property_name) { }
 		public ElementSize(IVclContainer container, string property_name, ElementSize other) : base(container, property_name, other) { }
 	}
+
 	public class Element2DSize : BasicControlProperty
 	{
 		public Element2DSize(IVclContainer container, string property_name) : base(container, property_name) { }
 		public Element2DSize(IVclContainer container, string property_name, Element2DSize other) : base(container, property_name, other) { }
 	}
+
 	public class Caption : BasicControlProperty
 	{
 		public Caption(IVclContainer container, string property_name) : base(container, property_name) { }
 		public Caption(IVclContainer container, string property_name, Caption other) : base(container, property_name, other) { }
 	}
+
 	public class ControlFont : BasicControlProperty
 	{
 		public ControlFont(IVclContainer container, string property_name) : base(container, property_name) { }
 		public ControlFont(IVclContainer container, string property_name, ControlFont other) : base(container, property_name, other) { }
 	}
+
 	public class Rotation : BasicControlProperty
 	{
 		public Rotation(IVclContainer container, string property_name) : base(container, property_name) { }
 		public Rotation(IVclContainer container, string property_name, Rotation other) : base(container, property_name, other) { }
 	}
+
 	public class GPBrush : BasicControlProperty
 	{
 		public GPBrush(IVclContainer container, string property_name) : base(container, property_name) { }
 		public GPBrush(IVclContainer container, string property_name, GPBrush other) : base(container, property_name, other) { }
 	}
+
 	public class GPColorItems : BasicControlProperty
 	{
 		public GPColorItems(IVclContainer container, string property_name) : base(container, property_name) { }
 		public GPColorItems(IVclContainer container, string property_name, GPColorItems other) : base(container, property_name, other) { }
 	}
+
 	public class ColorItems : BasicControlProperty
 	{
 		public ColorItems(IVclContainer container, string property_name) : base(container, property_name) { }
 		public ColorItems(IVclContainer container, string property_name, ColorItems other) : base(container, property_name, other) { }
 	}
+
 	public class ProportionalControlBorder : BasicControlProperty
 	{
 		public ProportionalControlBorder(IVclContainer container, string property_name) : base(container, property_name) { }
 		public ProportionalControlBorder(IVclContainer container, string property_name, ProportionalControlBorder other) : base(container, property_name, other) { }
 	}
+
 	public class RectControlBorder : BasicControlProperty
 	{
 		public RectControlBorder(IVclContainer container, string property_name) : base(container, property_name) { }
