@@ -56,14 +56,13 @@ namespace Ixvotix.SignalLab
 		protected virtual int GetIntColorType() { return 2; }
 
 		/// <summary>
-		/// Remembers the native class; the native object is made now when Flag is true, else when
-		/// the control is placed on a parent (or in an instrument's elements).
+		/// Opens the native object of the class; the last argument only defers its registration.
+		/// A derived class opens its own native class in place of the one its base opened.
 		/// </summary>
 		protected void OpenVcl(string ClassName, bool FormInitSection, bool Flag)
 		{
-			if(Flag && (m_Handle == 0 || ClassName != m_ClassName))
+			if(m_Handle == 0 || ClassName != m_ClassName)
 			{
-				// A derived class opens its own native class in place of the one its base opened.
 				Access.DestroyObject(m_Handle);
 				m_Handle = Access.CreateObject(ClassName);
 			}
@@ -74,26 +73,6 @@ namespace Ixvotix.SignalLab
 		{
 			var Resource = child as IDisposable;
 			if(Resource != null) Resource.Dispose();
-		}
-
-		/// <summary>The add-range pass: makes a deferred native object, then applies the values stored meanwhile.</summary>
-		protected override void OnParentChanged(EventArgs e)
-		{
-			base.OnParentChanged(e);
-			if(Parent != null)
-				Place();
-		}
-
-		internal void Place()
-		{
-			if(m_Handle == 0 && m_ClassName != null)
-			{
-				MakeVCLInstance(true);
-				VCL_PopulateFromStorage();
-				// The pass ends by dropping the storage of the sub-properties rebuilt while values
-				// were still stored, so that what is set on them later reaches the native objects.
-				VCL_DestroyIntStorge();
-			}
 		}
 
 		protected override void OnBackColorChanged(EventArgs e)
@@ -129,7 +108,15 @@ namespace Ixvotix.SignalLab
 		public BasicColorControl(IComponent root) : base(root) { }
 		public BasicColorControl(int ComponentsCount) : base(ComponentsCount) { }
 
+		/// <summary>Nonzero: the control's Text is the native "Text".</summary>
 		protected virtual int GetIntTextType() { return 0; }
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if(Get_Own_Handle() != 0 && GetIntTextType() != 0)
+				Access.VCL_SetStringProperty(Get_Own_Handle(), "Text", Text);
+		}
 	}
 
 	/// <summary>The base of the hand elements; here it shares the control base's native protocol.</summary>
@@ -163,6 +150,7 @@ namespace Ixvotix.SignalLab
 
 		protected VclBinaryData fBinaryData;
 
+		[Browsable(false)]
 		public virtual VclBinaryData InternalData
 		{
 			get { return fBinaryData; }
@@ -258,7 +246,6 @@ namespace Ixvotix.SignalLab
 
 		public void Add(BasicControl element)
 		{
-			element.Place();
 			Access.AddItem(Get_Own_Handle(), ((IVclObject)element).Handle);
 		}
 

@@ -51,7 +51,7 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void ClockAndHandElementKeepTheirTimeBeforeAndAfterTheNativeInstance()
+		public void ClockAndHandElementKeepTheirTimeWhenPlaced()
 		{
 			var Later = Time.AddHours(30);
 			using(var Form = new Form())
@@ -63,8 +63,6 @@ namespace Ixvotix.InstrumentLab.Tests
 				Hand.TimeSource = TimeSource.tsClock;
 				Hand.Value = Later;
 
-				Assert.Equal(0, Native.HandleOf(Clock));
-				Assert.Equal(0, Native.HandleOf(Hand));
 				Assert.Equal(TimeSource.Local, Clock.TimeSource);
 				Assert.Equal(Time, Clock.Value);
 				Assert.Equal(TimeSource.tsClock, Hand.TimeSource);

@@ -129,38 +129,13 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void RangesKeepTheManagedListAndTheNativeItemsInStepBeforeAndAfterTheNativeInstance()
+		public void RangesKeepTheManagedListAndTheNativeItemsInStep()
 		{
-			using(var Components = new Container())
-			using(var Form = new Form())
+			using(var Gauge = new AngularGauge())
 			{
-				var Gauge = new AngularGauge(Components);
-				Gauge.Min = 5;
-				Gauge.Max = 50;
-				Gauge.Value = 80;
-				AnalogGaugeRange First = Range(1);
-				Gauge.Ranges.Ranges.Add(First);
-				Gauge.Ranges.Ranges.Insert(0, Range(2));
-				Assert.Equal(0, Native.HandleOf(Gauge));
-				Assert.Equal(0, Native.HandleOf(Gauge.Ranges.Ranges));
-				Assert.Equal(1, Gauge.Ranges.Ranges.IndexOf(First));
-				Assert.Equal(2f, Gauge.Ranges.Ranges[0].Range);
-				Assert.Equal(80, Gauge.Value);
-
-				Form.Controls.Add(Gauge);
-
-				int Handle = Native.HandleOf(Gauge);
-				Assert.NotEqual(0, Handle);
-				Assert.Equal(5, Vcl.Native.Access.VCL_GetDoubleProperty(Handle, "Min"));
-				Assert.Equal(50, Vcl.Native.Access.VCL_GetDoubleProperty(Handle, "Max"));
-				Assert.Equal(80, Vcl.Native.Access.VCL_GetDoubleProperty(Handle, "Value"));
-				// The sub-properties rebuilt on the new native object take what is set on them now.
-				Gauge.Hand.Color = Color.Red;
-				Assert.Equal(Argb(Color.Red), Native.Cardinal(Gauge.Hand, "Color"));
-
 				AnalogGaugeRanges Ranges = Gauge.Ranges.Ranges;
 				Assert.Equal(ChildOf(Gauge.Ranges, "Ranges"), Native.HandleOf(Ranges));
-				First = Range(1);
+				AnalogGaugeRange First = Range(1);
 				Ranges.Add(First);
 				Ranges.Add().Range = 3;
 				Ranges.AddRange(new[] { Range(4) });
@@ -209,7 +184,6 @@ namespace Ixvotix.InstrumentLab.Tests
 				var Control = new ExternalGaugeControlHandElement((IComponent)Form);
 				MinMax.Mode = GaugeMinMaxMode.Max;
 				Assert.Equal(GaugeMinMaxMode.Max, MinMax.Mode);
-				Assert.Equal(0, Native.HandleOf(MinMax));
 
 				var Gauge = new AngularGauge();
 				Form.Controls.Add(Gauge);

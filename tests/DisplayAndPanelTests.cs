@@ -74,22 +74,16 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void MatrixDisplayStoresItsValuesUntilPlacedAndKeepsPixelsPerColumnAndRow()
+		public void MatrixDisplayKeepsItsSegmentsAndPixelsPerColumnAndRow()
 		{
-			using(var Components = new Container())
-			using(var Form = new Form())
+			using(var Display = new MatrixDisplay())
 			using(var Other = new MatrixDisplay())
 			{
-				var Display = new MatrixDisplay(Components);
 				Display.Rows = 7;
-				Display.Segmnts.Shape = (SegmentShape)2;
-				Assert.Equal(0, Native.HandleOf(Display));
-				Assert.Equal(7u, Display.Rows);
-				Assert.Equal((SegmentShape)2, Display.Segmnts.Shape);
-
-				Form.Controls.Add(Display);
 				Display.Segmnts.ShowReflection = true;
 				Display.Segmnts.Shape = (SegmentShape)1;
+				Assert.Equal(7u, Display.Rows);
+				Assert.Equal((SegmentShape)1, Display.Segmnts.Shape);
 				Assert.Equal(7u, Native.Cardinal(Display, "Rows"));
 				Assert.Equal(1, Native.Int(Display.Segmnts, "ShowReflection"));
 				Assert.Equal(1, Native.Int(Display.Segmnts, "Shape"));
@@ -112,7 +106,6 @@ namespace Ixvotix.InstrumentLab.Tests
 			using(var Text = new TextMatrixLayer((IComponent)Form))
 			{
 				Text.Text = "stored";
-				Assert.Equal(0, Native.HandleOf(Text));
 
 				Display.Layers.Add(Text);
 				Display.Layers.Add(Gauge);
@@ -128,27 +121,22 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void SpectrumBarsKeepTheirValuesBeforeAndAfterTheNativeInstance()
+		public void SpectrumBarsCopyTheirValuesIntoAnotherDisplay()
 		{
-			using(var Components = new Container())
-			using(var Form = new Form())
+			using(var Display = new SpectrumDisplay())
 			using(var Live = new SpectrumDisplay())
 			{
-				var Display = new SpectrumDisplay(Components);
 				SpectrumBars Bars = Display.Bars;
 				Bars.BackColor = Color.Navy;
 				Bars.Peaks.DroppingStep = 0.5;
 				Bars.Blocks.Discrete = false;
-				Assert.Equal(0, Native.HandleOf(Display));
-				Assert.Equal(Color.Navy, Bars.BackColor);
+				Assert.Equal(Color.Navy.ToArgb(), Bars.BackColor.ToArgb());
 
 				Live.Bars = Bars;
 				Assert.Equal(Argb(Color.Navy), Native.Cardinal(Live.Bars, "BackColor"));
 				Assert.Equal(0.5, Live.Bars.Peaks.DroppingStep);
 				Assert.Equal(0, Native.Int(Live.Bars.Blocks, "Discrete"));
 
-				Form.Controls.Add(Display);
-				Bars = Display.Bars;
 				Bars.Peaks.Blocks.Enabled = true;
 				Assert.Equal(Child(Bars.Peaks, "Blocks"), Native.HandleOf(Bars.Peaks.Blocks));
 				Assert.Equal(1, Native.Int(Bars.Peaks.Blocks, "Enabled"));
@@ -165,21 +153,14 @@ namespace Ixvotix.InstrumentLab.Tests
 		[Fact]
 		public void SpectrumColorGroupsKeepTheManagedListAndTheNativeItemsInStepAndHaveTheirEditor()
 		{
-			using(var Components = new Container())
-			using(var Form = new Form())
+			using(var Display = new SpectrumDisplay())
 			{
-				var Display = new SpectrumDisplay(Components);
-				SpectrumBarColorGroups Stored = Display.Bars.ColorGroups;
-				Stored.Add();
-				var Second = new SpectrumBarColorGroup();
-				Stored.Add(Second);
-				Assert.Equal(0, Native.HandleOf(Display));
-				Assert.Equal(1, Stored.IndexOf(Second));
-
-				Form.Controls.Add(Display);
-				Display.Bars.ColorGroups = Stored;
 				SpectrumBarColorGroups Groups = Display.Bars.ColorGroups;
-				AssertInStep(Display.Bars, Groups[0], Groups[1]);
+				Groups.Add();
+				var Second = new SpectrumBarColorGroup();
+				Groups.Add(Second);
+				Assert.Equal(1, Groups.IndexOf(Second));
+				AssertInStep(Display.Bars, Groups[0], Second);
 
 				SpectrumBarColorGroup Added = Groups.Add();
 				var Last = new SpectrumBarColorGroup();
@@ -203,25 +184,20 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void GlassPanelKeepsBorderAndGlassBeforeAndAfterTheNativeInstance()
+		public void GlassPanelBorderCopiesIntoAnotherPanelAndBevelsAndGlassReachTheirNativeObjects()
 		{
-			using(var Components = new Container())
-			using(var Form = new Form())
+			using(var Panel = new GlassPanel())
 			using(var Live = new GlassPanel())
 			{
-				var Panel = new GlassPanel(Components);
 				Panel.Border.Shape = (BorderShape)1;
 				Panel.Border.BevelOuter.Style = BevelStyle.bevRaised;
 				Panel.Glass.LightColor = Color.Gold;
-				Assert.Equal(0, Native.HandleOf(Panel));
 				Assert.Equal((BorderShape)1, Panel.Border.Shape);
-				Assert.Equal(Color.Gold, Panel.Glass.LightColor);
+				Assert.Equal(Color.Gold.ToArgb(), Panel.Glass.LightColor.ToArgb());
 
 				Live.Border = Panel.Border;
 				Assert.Equal(1, Native.Int(Live.Border, "Shape"));
 				Assert.Equal(1, Native.Int(Live.Border.BevelOuter, "Style"));
-
-				Form.Controls.Add(Panel);
 				Panel.Border.BevelInner.Style = BevelStyle.bevRaised;
 				Panel.Glass.Visible = true;
 				Assert.Equal(1, Native.Int(Panel.Border.BevelInner, "Style"));

@@ -42,50 +42,6 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void LedOfADesignerContainerAppliesStoredValuesWhenPlacedOnAForm()
-		{
-			using(var Components = new Container())
-			using(var Form = new Form())
-			{
-				var Led = new Led(Components);
-				Led.Value = true;
-				Led.ShowReflection = false;
-				int Changes = 0;
-				Led.Change += (s, e) => Changes++;
-
-				Assert.Equal(0, Native.HandleOf(Led));
-				Assert.True(Led.Value);
-				Assert.False(Led.ShowReflection);
-
-				Form.Controls.Add(Led);
-
-				Assert.NotEqual(0, Native.HandleOf(Led));
-				Assert.Equal(1, Native.Int(Led, "Value"));
-				Assert.Equal(0, Native.Int(Led, "ShowReflection"));
-				Native.SetInt(Led, "ShowReflection", 1);
-				Vcl.Native.Access.VCL_RaiseEvent(Led, "OnChange");
-				Assert.Equal(1, Changes);
-			}
-		}
-
-		[Fact]
-		public void MakingTheInstanceOutsideAnAddRangeDropsStoredValues()
-		{
-			using(var Components = new Container())
-			{
-				var Led = new Led(Components);
-				Led.Value = true;
-
-				Led.MakeVCLInstance(false);
-
-				Assert.NotEqual(0, Native.HandleOf(Led));
-				Assert.False(Led.Value);
-				Led.Value = true;
-				Assert.Equal(1, Native.Int(Led, "Value"));
-			}
-		}
-
-		[Fact]
 		public void LayerAndElementsOpenTheirOwnNativeObjectAndKeepTheLedProperties()
 		{
 			foreach(ExternalLed Led in new ExternalLed[] { new LedLayer(), new ExternalLedElement(), new ExternalLedMatrixLayer() })

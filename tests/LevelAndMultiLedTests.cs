@@ -50,25 +50,6 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void LevelLedOfADesignerContainerStoresItsValuesUntilPlacedOnAForm()
-		{
-			using(var Components = new Container())
-			using(var Form = new Form())
-			{
-				var Level = new LevelLed(Components);
-				Level.Max = 50;
-				Level.Value = 20;
-				Assert.Equal(0, Native.HandleOf(Level));
-				Assert.Equal(20, Level.Value);
-
-				Form.Controls.Add(Level);
-
-				Assert.Equal(50, Vcl.Native.Access.VCL_GetDoubleProperty(Native.HandleOf(Level), "Max"));
-				Assert.Equal(20, Level.Value);
-			}
-		}
-
-		[Fact]
 		public void LedStatesKeepTheManagedListAndTheNativeItemsInStep()
 		{
 			using(var Led = new MultiLed())

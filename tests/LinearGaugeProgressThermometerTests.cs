@@ -78,49 +78,12 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void InstrumentsOfADesignerContainerKeepTheirValuesUntilPlacedAndThenReachTheNativeSide()
-		{
-			using(var Components = new Container())
-			using(var Form = new Form())
-			{
-				var Gauge = new LinearGauge(Components);
-				var Bar = new ProgressBar(Components);
-				var Thermometer = new Thermometer(Components);
-				Gauge.Min = Bar.Min = Thermometer.Min = -10;
-				Gauge.Max = Bar.Max = Thermometer.Max = 90;
-				Gauge.Value = Bar.Value = Thermometer.Value = 120;
-				Gauge.Curved = false;
-
-				Assert.Equal(0, Native.HandleOf(Gauge) + Native.HandleOf(Bar) + Native.HandleOf(Thermometer));
-				Assert.Equal(new[] { -10.0, 90, 120 }, new[] { Gauge.Min, Gauge.Max, Gauge.Value });
-				Assert.Equal(new[] { -10.0, 90, 120 }, new[] { Bar.Min, Bar.Max, Bar.Value });
-				Assert.Equal(new[] { -10.0, 90, 120 }, new[] { Thermometer.Min, Thermometer.Max, Thermometer.Value });
-				Assert.False(Gauge.Curved);
-
-				Form.Controls.AddRange(new Control[] { Gauge, Bar, Thermometer });
-
-				foreach(object Instrument in new object[] { Gauge, Bar, Thermometer })
-					Assert.Equal(new[] { -10.0, 90, 120 }, new[] { Double(Instrument, "Min"), Double(Instrument, "Max"), Double(Instrument, "Value") });
-				Assert.Equal(0, Native.Int(Gauge, "Curved"));
-
-				// The sub-properties rebuilt while the stored values waited now write to their native objects.
-				Gauge.Rail.Visible = true;
-				Bar.Gauge.Blocks.Enabled = true;
-				Thermometer.Indicator.Color = Color.Green;
-				Assert.Equal(1, Native.Int(Gauge.Rail, "Visible"));
-				Assert.Equal(1, Native.Int(Bar.Gauge.Blocks, "Enabled"));
-				Assert.Equal(Argb(Color.Green), Native.Cardinal(Thermometer.Indicator, "Color"));
-			}
-		}
-
-		[Fact]
 		public void MinMaxHandElementKeepsItsModeAndResetsItsOwnNativeObject()
 		{
 			using(var Form = new Form())
 			{
 				var Element = new LinearGaugeMinMaxHandElement((IComponent)Form);
 				Element.Mode = GaugeMinMaxMode.MinMax;
-				Assert.Equal(0, Native.HandleOf(Element));
 				Assert.Equal(GaugeMinMaxMode.MinMax, Element.Mode);
 
 				var Gauge = new LinearGauge();
@@ -162,7 +125,6 @@ namespace Ixvotix.InstrumentLab.Tests
 			{
 				var Element = new ExternalLinearGaugeControlHandElement((IComponent)Form);
 				Element.Value = 7;
-				Assert.Equal(0, Native.HandleOf(Element.Hand));
 
 				var Gauge = new LinearGauge();
 				Form.Controls.Add(Gauge);

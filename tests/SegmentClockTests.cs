@@ -105,44 +105,6 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void ADeferredClockKeepsItsTimeAndPointsUntilPlacedOnAForm()
-		{
-			using(var Components = new Container())
-			using(var Form = new Form())
-			{
-				var Clock = new SegmentClock(Components);
-				var Time = new DateTime(2025, 12, 31, 23, 59, 58);
-				Clock.Value = Time;
-				Clock.TimeSource = TimeSource.tsClock;
-				SegmentPoints Early = Clock.Sections.Milliseconds.Separator.Points;
-				var Kept = new SegmentPoint();
-				var Dropped = new SegmentPoint();
-				Early.Add(Kept);
-				Early.Insert(0, Dropped);
-				Early.Add();
-				Assert.Equal(1, Early.IndexOf(Kept));
-				Early.Remove(Dropped);
-				Assert.Equal(0, Native.HandleOf(Clock));
-				Assert.Equal(0, Native.HandleOf(Early));
-				Assert.Equal(2, Early.Count);
-				Assert.Same(Kept, Early[0]);
-				Assert.Equal(Time, Clock.Value);
-
-				Form.Controls.Add(Clock);
-
-				Assert.NotEqual(0, Native.HandleOf(Clock));
-				Assert.Equal(Time.ToOADate(), Vcl.Native.Access.VCL_GetDoubleProperty(Native.HandleOf(Clock), "Value"));
-				Assert.Equal(Time, Clock.Value);
-				Assert.Equal(TimeSource.tsClock, Clock.TimeSource);
-				Clock.Sections.Milliseconds.Separator.Points = Early;
-				SegmentPoints Points = Clock.Sections.Milliseconds.Separator.Points;
-				Assert.Equal(Child(Clock.Sections.Milliseconds.Separator, "Points"), Native.HandleOf(Points));
-				AssertInStep(Points, Points[0], Points[1]);
-				Assert.NotSame(Kept, Points[0]);
-			}
-		}
-
-		[Fact]
 		public void SegmentPointsEditorIsFoundOnTheCollectionAndItsItemsLandInIt()
 		{
 			using(var Clock = new SegmentClock())

@@ -55,6 +55,7 @@ namespace Ixvotix.InstrumentLab.Tests
 			using(var Form = new Example.MainForm())
 			{
 				SegmentText Text = Form.SegmentText;
+				Assert.Equal("HELLO", Vcl.Native.Access.VCL_GetStringProperty(Native.HandleOf(Text), "Text"));
 				Text.Rows = 3;
 				Text.Cols = 12;
 				Text.SegmentsType = SegmentsType._7Segments;
@@ -101,20 +102,15 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void CustomSymbolIsLinkedOnceTheNativeInstanceIsMadeAndUnlinkedWithTheLastHandler()
+		public void CustomSymbolIsLinkedWithTheFirstHandlerAndUnlinkedWithTheLast()
 		{
 			using(var Components = new Container())
-			using(var Form = new Form())
 				foreach(Control Display in new Control[] { new SegmentText(Components), new SegmentGauge(Components), new SegmentClock(Components) })
 				{
 					var Calls = new List<string>();
 					CustomSegmentSymbol First = (s, e) => { Calls.Add("first"); e.Segments += 1; };
 					CustomSegmentSymbol Second = (s, e) => { Calls.Add("second"); e.Segments += 10; };
 					Add(Display, First);
-					Assert.Equal(0, Native.HandleOf(Display));
-
-					Form.Controls.Add(Display);
-
 					Assert.Equal(6u, Raise((Vcl.IVclContainer)Display));
 					Add(Display, Second);
 					Assert.Equal(16u, Raise((Vcl.IVclContainer)Display));
