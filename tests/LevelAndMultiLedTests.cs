@@ -124,7 +124,7 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void DetectLedElementsKeepTheirValuesBeforeAndAfterTheNativeInstance()
+		public void DetectLedElementsKeepTheirValuesWhenPlaced()
 		{
 			using(var Form = new Form())
 			{

@@ -127,7 +127,7 @@ namespace Ixvotix.InstrumentLab.Tests
 		}
 
 		[Fact]
-		public void SegmentDisplaysKeepTheirValuesBeforeAndAfterTheNativeInstance()
+		public void SegmentDisplaysOfTheComponentsContainerKeepTheirValuesWhenPlaced()
 		{
 			using(var Components = new Container())
 			using(var Form = new Form())
