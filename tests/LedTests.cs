@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Ixvotix.InstrumentLab.Tests

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Ixvotix.InstrumentLab.Tests
