@@ -120,8 +120,8 @@ namespace InstrumentLab
 			}
 		}
 		/// <summary>
-		/// When other is null, this returns before any section is created, so all five fields stay
-		/// null. VCL_DestroyIntStorge and the getters then see nulls.
+		/// When other is null, all five sections are created with their default settings before
+		/// this returns.
 		/// </summary>
 		public DigitalClockSections ( Vcl.IVclContainer container, int handle, DigitalClockSections other ) : 
 			base( container, handle, other )
@@ -131,6 +131,11 @@ namespace InstrumentLab
 			{
 				if(other == null)
 				{
+					__m_VCL_Hours = new DigitalHourSection( this, "Hours" );
+					__m_VCL_Minutes = new DigitalClockSection( this, "Minutes" );
+					__m_VCL_Seconds = new DigitalClockSection( this, "Seconds" );
+					__m_VCL_Milliseconds = new MillisecondsClockSection( this, "Milliseconds" );
+					__m_VCL_AmPm = new DigitalAmPmSection( this, "AmPm" );
 					init_complete = true;
 					return;
 				}
@@ -176,6 +181,11 @@ namespace InstrumentLab
 			{
 				if(other == null)
 				{
+					__m_VCL_Hours = new DigitalHourSection( this, "Hours" );
+					__m_VCL_Minutes = new DigitalClockSection( this, "Minutes" );
+					__m_VCL_Seconds = new DigitalClockSection( this, "Seconds" );
+					__m_VCL_Milliseconds = new MillisecondsClockSection( this, "Milliseconds" );
+					__m_VCL_AmPm = new DigitalAmPmSection( this, "AmPm" );
 					init_complete = true;
 					return;
 				}
