@@ -68,11 +68,10 @@ public class SegmentClockSeparator : Ixvotix.InstrumentLab.SegmentSeparator
 		bool succeeded = false;
 		try
 		{
-            // With no source object the constructor returns early and m_VCL_Points stays null.
-            // DisposeChildren checks for null, but any other code that reaches into the children
-            // assumes they exist.
+            // With no source object, Points is created with its defaults.
             if(other == null)
 			{
+                m_VCL_Points = new SegmentPoints(this, "Points");
                 // This is set before returning so the finally block does not dispose a partly
                 // built object.
                 succeeded = true;
@@ -114,6 +113,7 @@ public class SegmentClockSeparator : Ixvotix.InstrumentLab.SegmentSeparator
 		{
             if(other == null)
 			{
+                m_VCL_Points = new SegmentPoints(this, "Points");
                 succeeded = true;
                 return;
 			}
@@ -183,7 +183,7 @@ public class SegmentClockSeparator : Ixvotix.InstrumentLab.SegmentSeparator
 		if(m_IsDisposed) // Protect against second call due to exception in destructor
 			return;
 
-		// This can be null when a copying constructor received a null source.
+		// This can be null when a constructor throws part way.
 		if(m_VCL_Points != null)
 			m_VCL_Points.Dispose();
 	}
@@ -277,10 +277,10 @@ public class SegmentFont : Ixvotix.SignalLab.GPBasicFont
 		bool succeeded = false;
 		try
 		{
-            // A null source leaves m_VCL_Size unset. DisposeChildren allows for that, but
-            // VCL_DestroyIntStorge dereferences it.
+            // A null source creates Size with its defaults.
             if(other == null)
 			{
+                m_VCL_Size = new Ixvotix.SignalLab.ElementSize(this, "Size");
                 succeeded = true;
                 return;
 			}
@@ -318,6 +318,7 @@ public class SegmentFont : Ixvotix.SignalLab.GPBasicFont
 		{
             if(other == null)
 			{
+                m_VCL_Size = new Ixvotix.SignalLab.ElementSize(this, "Size");
                 succeeded = true;
                 return;
 			}
@@ -518,6 +519,9 @@ public class DigitalAmPmSection : Ixvotix.InstrumentLab.SegmentSeparator
 		{
             if(other == null)
 			{
+                m_VCL_Font = new SegmentFont(this, "Font");
+                m_VCL_AmPosition = new PointOffset(this, "AmPosition");
+                m_VCL_PmPosition = new PointOffset(this, "PmPosition");
                 succeeded = true;
                 return;
 			}
@@ -560,6 +564,9 @@ public class DigitalAmPmSection : Ixvotix.InstrumentLab.SegmentSeparator
 		{
             if(other == null)
 			{
+                m_VCL_Font = new SegmentFont(this, "Font");
+                m_VCL_AmPosition = new PointOffset(this, "AmPosition");
+                m_VCL_PmPosition = new PointOffset(this, "PmPosition");
                 succeeded = true;
                 return;
 			}
@@ -636,7 +643,7 @@ public class DigitalAmPmSection : Ixvotix.InstrumentLab.SegmentSeparator
 			return;
 
 		// Each child is checked separately because construction may have stopped after any of
-		// them, or skipped them all when the source was null.
+		// them.
 		if(m_VCL_Font != null)
 			m_VCL_Font.Dispose();
 		if(m_VCL_AmPosition != null)
@@ -730,6 +737,7 @@ public class DigitalClockSection : Ixvotix.SignalLab.OptionalInstrumentProperty
 		{
             if(other == null)
 			{
+                m_VCL_Separator = new SegmentClockSeparator(this, "Separator");
                 succeeded = true;
                 return;
 			}
@@ -767,6 +775,7 @@ public class DigitalClockSection : Ixvotix.SignalLab.OptionalInstrumentProperty
 		{
             if(other == null)
 			{
+                m_VCL_Separator = new SegmentClockSeparator(this, "Separator");
                 succeeded = true;
                 return;
 			}
