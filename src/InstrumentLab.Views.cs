@@ -152,8 +152,8 @@ public class InstrumentTicksText : Ixvotix.SignalLab.ControlElement
 	__VCL_TMP_Storage__ = null;
 	}
 
-	// __m_VCL_Font is dereferenced without a null check. Constructors that return early when other
-	// is null never assign it.
+	// __m_VCL_Font is dereferenced without a null check. Every constructor assigns it, including
+	// those given a null other.
 	__m_VCL_Font.VCL_DestroyIntStorge();
 	base.VCL_DestroyIntStorge();
 	}
@@ -180,7 +180,10 @@ public class InstrumentTicksText : Ixvotix.SignalLab.ControlElement
 	if(container.Get_Has_Storage())
 	__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 	if(other == null)
+	{
+	__m_VCL_Font = new Ixvotix.SignalLab.ControlFont(this, "Font");
 	return;
+	}
 
 	__m_VCL_Font = new Ixvotix.SignalLab.ControlFont(this, "Font", other.Font);
 
@@ -233,7 +236,10 @@ public class InstrumentTicksText : Ixvotix.SignalLab.ControlElement
 	if(container.Get_Has_Storage())
 	__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 	if(other == null)
+	{
+	__m_VCL_Font = new Ixvotix.SignalLab.ControlFont(this, "Font");
 	return;
+	}
 
 	__m_VCL_Font = new Ixvotix.SignalLab.ControlFont(this, "Font", other.Font);
 
