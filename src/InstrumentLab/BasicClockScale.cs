@@ -18,8 +18,7 @@ namespace Ixvotix.InstrumentLab
         private Ixvotix.InstrumentLab.InstrumentTicks __m_VCL_MinorTicks;
         private Ixvotix.InstrumentLab.ScalePrecision __m_VCL_Precision;
         /// <summary>
-        /// All three children must exist here; an instance built from a null source has none and
-        /// would throw on the first call.
+        /// All three children must exist here; every constructor creates them.
         /// </summary>
         public override void VCL_DestroyIntStorge()
         {
@@ -101,10 +100,12 @@ namespace Ixvotix.InstrumentLab
             bool _VCLHelperPopField = false;
             try
             {
-                // With no source object none of the three children is created; only the base copy
-                // from the null source happens.
+                // With no source object the three children are created with their defaults.
                 if( other == null )
                 {
+                    __m_VCL_MajorTicks = new Ixvotix.InstrumentLab.InstrumentLabeledTicks( this, "MajorTicks" );
+                    __m_VCL_MinorTicks = new Ixvotix.InstrumentLab.InstrumentTicks( this, "MinorTicks" );
+                    __m_VCL_Precision = new Ixvotix.InstrumentLab.ScalePrecision( this, "Precision" );
                     _VCLHelperPopField = true;
                     return;
                 } /* if */
@@ -145,6 +146,9 @@ namespace Ixvotix.InstrumentLab
             {
                 if( other == null )
                 {
+                    __m_VCL_MajorTicks = new Ixvotix.InstrumentLab.InstrumentLabeledTicks( this, "MajorTicks" );
+                    __m_VCL_MinorTicks = new Ixvotix.InstrumentLab.InstrumentTicks( this, "MinorTicks" );
+                    __m_VCL_Precision = new Ixvotix.InstrumentLab.ScalePrecision( this, "Precision" );
                     _VCLHelperPopField = true;
                     return;
                 } /* if */
@@ -216,8 +220,7 @@ namespace Ixvotix.InstrumentLab
         {
             if( m_IsDisposed )
                 return;
-            // The null checks cover instances built from a null source or whose construction
-            // failed part way.
+            // The null checks cover a constructor that throws part way.
             if( __m_VCL_MajorTicks != null ) __m_VCL_MajorTicks .Dispose();
             if( __m_VCL_MinorTicks != null ) __m_VCL_MinorTicks .Dispose();
             if( __m_VCL_Precision != null ) __m_VCL_Precision .Dispose();
