@@ -79,10 +79,11 @@ namespace Ixvotix.InstrumentLab
             bool _VCLHelperPopField = false;
             try
             {
-                // A null source leaves both tick fields null, while the base has also skipped its
-                // precision child.
+                // With a null source both tick children are created with their defaults.
                 if( other == null )
                 {
+                    __m_VCL_MajorTicks = new Ixvotix.InstrumentLab.InstrumentMajorTicks( this, "MajorTicks" );
+                    __m_VCL_MinorTicks = new Ixvotix.InstrumentLab.InstrumentLabeledTicks( this, "MinorTicks" );
                     _VCLHelperPopField = true;
                     return;
                 } /* if */
@@ -121,6 +122,8 @@ namespace Ixvotix.InstrumentLab
             {
                 if( other == null )
                 {
+                    __m_VCL_MajorTicks = new Ixvotix.InstrumentLab.InstrumentMajorTicks( this, "MajorTicks" );
+                    __m_VCL_MinorTicks = new Ixvotix.InstrumentLab.InstrumentLabeledTicks( this, "MinorTicks" );
                     _VCLHelperPopField = true;
                     return;
                 } /* if */
@@ -189,7 +192,7 @@ namespace Ixvotix.InstrumentLab
         {
             if( m_IsDisposed )
                 return;
-            // The null checks cover construction from a null source.
+            // The null checks cover a constructor that throws part way.
             if( __m_VCL_MajorTicks != null ) __m_VCL_MajorTicks .Dispose();
             if( __m_VCL_MinorTicks != null ) __m_VCL_MinorTicks .Dispose();
         } /* _Destroy */
