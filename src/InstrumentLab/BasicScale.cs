@@ -64,10 +64,10 @@ namespace Ixvotix.InstrumentLab
             bool _VCLHelperPopField = false;
             try
             {
-                // A null source leaves __m_VCL_Precision null, so VCL_DestroyIntStorge would then
-                // throw on it; the Dispose path checks for null.
+                // A null source creates Precision with its defaults.
                 if( other == null )
                 {
+                    __m_VCL_Precision = new Ixvotix.InstrumentLab.ScalePrecision( this, "Precision" );
                     _VCLHelperPopField = true;
                     return;
                 } /* if */
@@ -103,6 +103,7 @@ namespace Ixvotix.InstrumentLab
             {
                 if( other == null )
                 {
+                    __m_VCL_Precision = new Ixvotix.InstrumentLab.ScalePrecision( this, "Precision" );
                     _VCLHelperPopField = true;
                     return;
                 } /* if */
