@@ -144,7 +144,7 @@ namespace Ixvotix.InstrumentLab
         __VCL_TMP_Storage__ = null;
       }
 
-      // Throws if Size was never set, which the other-is-null constructor paths allow.
+      // Every constructor sets Size.
       __m_VCL_Size.VCL_DestroyIntStorge();
 	    base.VCL_DestroyIntStorge();
     }
@@ -180,10 +180,10 @@ namespace Ixvotix.InstrumentLab
 	    __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 	  }
   
-        // With other null, Size stays null, so later Size access and VCL_DestroyIntStorge need a
-        // guard.
+        // With other null, Size is created with its defaults.
         if( other == null )
         {
+          __m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
           CreateInstanceOK = true;
           return;
         }
@@ -249,6 +249,7 @@ namespace Ixvotix.InstrumentLab
   
         if( other == null )
         {
+          __m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
           CreateInstanceOK = true;
           return;
         }
