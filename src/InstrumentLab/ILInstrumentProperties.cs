@@ -218,10 +218,13 @@ public class SignSegment : Ixvotix.SignalLab.OptionalInstrumentProperty
 			if( container.Get_Has_Storage() )
 				__VCL_TMP_Storage__ = new SignSegment.__T_VCL_TMP_STORAGE__();
 				
-			// With no source to copy, the child property objects are left unset here.
+			// With no source to copy, the child property objects are created with defaults.
 			if( other == null )
 			{
-				
+				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
+				__m_VCL_Length = new Ixvotix.SignalLab.ElementSize( this, "Length" );
+				__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
+				__m_VCL_Offsets = new SignSegmentOffsets( this, "Offsets" );
 				__Complete = true;
 				return;
 			}
@@ -300,7 +303,10 @@ public class SignSegment : Ixvotix.SignalLab.OptionalInstrumentProperty
 				
 			if( other == null )
 			{
-				
+				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
+				__m_VCL_Length = new Ixvotix.SignalLab.ElementSize( this, "Length" );
+				__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
+				__m_VCL_Offsets = new SignSegmentOffsets( this, "Offsets" );
 				__Complete = true;
 				return;
 			}
