@@ -71,10 +71,12 @@ namespace Ixvotix.InstrumentLab
 		{
 			try
 			{
-			  // With a null source, TickLabel stays null, and VCL_DestroyIntStorge would then fail
-			  // on it.
+			  // With a null source, TickLabel is created with its defaults.
 			  if( other == null )
+			  {
+			     InstrumentEndTick_TickLabel = new Ixvotix.SignalLab.OptionalInstrumentProperty( this, "TickLabel" );
 			     return;
+			  }
 			  InstrumentEndTick_TickLabel = new Ixvotix.SignalLab.OptionalInstrumentProperty( this, "TickLabel", other.TickLabel );
 
 			}
@@ -111,7 +113,10 @@ namespace Ixvotix.InstrumentLab
 			try
 			{
 			  if( other == null )
+			  {
+			     InstrumentEndTick_TickLabel = new Ixvotix.SignalLab.OptionalInstrumentProperty( this, "TickLabel" );
 			     return;
+			  }
 			  InstrumentEndTick_TickLabel = new Ixvotix.SignalLab.OptionalInstrumentProperty( this, "TickLabel", other.TickLabel );
 
 			}
