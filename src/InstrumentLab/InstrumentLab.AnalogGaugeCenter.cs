@@ -204,6 +204,7 @@ namespace Ixvotix.InstrumentLab
 
 				if( other == null )
 				{
+					__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 					Error = false;
 					return;
 				}
@@ -291,6 +292,7 @@ namespace Ixvotix.InstrumentLab
 
 				if( other == null )
 				{
+					__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 					Error = false;
 					return;
 				}
@@ -542,6 +544,8 @@ namespace Ixvotix.InstrumentLab
 			{
 				if( other == null )
 				{
+					__m_VCL_Bottom = new AnalogGaugeCenterItem( this, "Bottom" );
+					__m_VCL_Top = new AnalogGaugeCenterItem( this, "Top" );
 					Error = false;
 					return;
 				}
@@ -595,6 +599,8 @@ namespace Ixvotix.InstrumentLab
 			{
 				if( other == null )
 				{
+					__m_VCL_Bottom = new AnalogGaugeCenterItem( this, "Bottom" );
+					__m_VCL_Top = new AnalogGaugeCenterItem( this, "Top" );
 					Error = false;
 					return;
 				}
