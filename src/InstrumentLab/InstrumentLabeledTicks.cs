@@ -124,7 +124,7 @@ namespace Ixvotix.InstrumentLab
             ( VCL_TMP_Storage as IDisposable )?.Dispose();
             VCL_TMP_Storage = null;
 
-            // Labels is never null here: every constructor that doesn't return early assigns it.
+            // Labels is never null here: every constructor assigns it.
             InstrumentLabeledTicks_Labels.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
@@ -155,10 +155,13 @@ namespace Ixvotix.InstrumentLab
               // assignments below go into storage and not to a handle.
               if( container.Get_Has_Storage() )
 				 VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
-			  // With a null source, this returns before Labels is assigned and leaves the field
-			  // null.
+			  // With a null source, this assigns a default Labels child and returns without
+			  // copying.
 			  if( other == null )
+			  {
+			     InstrumentLabeledTicks_Labels = new InstrumentTicksText( this, "Labels" );
 			     return;
+			  }
 			  InstrumentLabeledTicks_Labels = new InstrumentTicksText( this, "Labels", other.Labels );
             // A source that still buffers copies only its assigned values. The early return skips
             // reading the native Count, which would ignore the pending value.
@@ -213,7 +216,10 @@ namespace Ixvotix.InstrumentLab
               if( container.Get_Has_Storage() )
 				 VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
 			  if( other == null )
+			  {
+			     InstrumentLabeledTicks_Labels = new InstrumentTicksText( this, "Labels" );
 			     return;
+			  }
 			  InstrumentLabeledTicks_Labels = new InstrumentTicksText( this, "Labels", other.Labels );
             if( other.VCL_TMP_Storage != null )
             {
