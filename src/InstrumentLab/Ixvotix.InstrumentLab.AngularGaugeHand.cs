@@ -243,10 +243,16 @@ namespace Ixvotix.InstrumentLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-				// With no source, all five size children stay null; VCL_DestroyIntStorge
-				// dereferences them without a null check.
+				// With no source, all five size children are created with their defaults.
 				if( other == null )
+				{
+					__m_VCL_Length = new Ixvotix.SignalLab.ElementSize( this, "Length" );
+					__m_VCL_TailLength = new Ixvotix.SignalLab.ElementSize( this, "TailLength" );
+					__m_VCL_TipWidth = new Ixvotix.SignalLab.ElementSize( this, "TipWidth" );
+					__m_VCL_TailIndentSize = new Ixvotix.SignalLab.ElementSize( this, "TailIndentSize" );
+					__m_VCL_TailWidth = new Ixvotix.SignalLab.ElementSize( this, "TailWidth" );
 					return;
+				}
 
 				__m_VCL_Length = new Ixvotix.SignalLab.ElementSize( this, "Length", other.Length );
 				__m_VCL_TailLength = new Ixvotix.SignalLab.ElementSize( this, "TailLength", other.TailLength );
@@ -306,7 +312,14 @@ namespace Ixvotix.InstrumentLab
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 				if( other == null )
+				{
+					__m_VCL_Length = new Ixvotix.SignalLab.ElementSize( this, "Length" );
+					__m_VCL_TailLength = new Ixvotix.SignalLab.ElementSize( this, "TailLength" );
+					__m_VCL_TipWidth = new Ixvotix.SignalLab.ElementSize( this, "TipWidth" );
+					__m_VCL_TailIndentSize = new Ixvotix.SignalLab.ElementSize( this, "TailIndentSize" );
+					__m_VCL_TailWidth = new Ixvotix.SignalLab.ElementSize( this, "TailWidth" );
 					return;
+				}
 
 				__m_VCL_Length = new Ixvotix.SignalLab.ElementSize( this, "Length", other.Length );
 				__m_VCL_TailLength = new Ixvotix.SignalLab.ElementSize( this, "TailLength", other.TailLength );
