@@ -73,8 +73,8 @@ namespace Ixvotix.InstrumentLab
 		{
 			try
 			{
-				// With no source the colour collection stays null, unlike the other constructors.
-				if( other == null ) return;
+				// With no source an empty colour collection is created, as in the other constructors.
+				if( other == null ) { __m_VCL_Colors = new Ixvotix.SignalLab.ColorItems( this, "Colors" ); return; }
 				__m_VCL_Colors = new Ixvotix.SignalLab.ColorItems( this, "Colors", other.Colors );
 			}
 			catch
@@ -101,7 +101,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			try
 			{
-				if( other == null ) return;
+				if( other == null ) { __m_VCL_Colors = new Ixvotix.SignalLab.ColorItems( this, "Colors" ); return; }
 				__m_VCL_Colors = new Ixvotix.SignalLab.ColorItems( this, "Colors", other.Colors );
 			}
 			catch
