@@ -282,8 +282,7 @@ public class LinearGaugeHand : Ixvotix.SignalLab.BasicControlProperty
       {
         __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
       }
-    // A null other leaves all five element-size fields unassigned. VCL_DestroyIntStorge and
-    // DisposeMembers then get null fields, and only DisposeMembers checks for null.
+    // A null other gets all five element sizes created with their defaults.
     if (other != null)
     {
     __m_VCL_Width = new Ixvotix.SignalLab.ElementSize(this,
@@ -318,6 +317,19 @@ public class LinearGaugeHand : Ixvotix.SignalLab.BasicControlProperty
       {
         Color = other.Color;
       }
+    }
+    else
+    {
+    __m_VCL_Width = new Ixvotix.SignalLab.ElementSize(this,
+                    "Width");
+    __m_VCL_TipWidth = new Ixvotix.SignalLab.ElementSize(this,
+                       "TipWidth");
+    __m_VCL_TipLength = new Ixvotix.SignalLab.ElementSize(this,
+                        "TipLength");
+    __m_VCL_TailIndentSize = new Ixvotix.SignalLab.ElementSize(this,
+                             "TailIndentSize");
+    __m_VCL_Length = new Ixvotix.SignalLab.ElementSize(this,
+                     "Length");
     }
     succeeded = true;
     }
@@ -410,6 +422,19 @@ public class LinearGaugeHand : Ixvotix.SignalLab.BasicControlProperty
       {
         Color = other.Color;
       }
+    }
+    else
+    {
+    __m_VCL_Width = new Ixvotix.SignalLab.ElementSize(this,
+                    "Width");
+    __m_VCL_TipWidth = new Ixvotix.SignalLab.ElementSize(this,
+                       "TipWidth");
+    __m_VCL_TipLength = new Ixvotix.SignalLab.ElementSize(this,
+                        "TipLength");
+    __m_VCL_TailIndentSize = new Ixvotix.SignalLab.ElementSize(this,
+                             "TailIndentSize");
+    __m_VCL_Length = new Ixvotix.SignalLab.ElementSize(this,
+                     "Length");
     }
     succeeded = true;
     }
