@@ -141,9 +141,9 @@ namespace Ixvotix.InstrumentLab
             try
             {
             m_InUpdate ++;
-            // With an owner, FormInitSection becomes false; without one the caller's value is
+            // With an owner, FormInitSection becomes true; without one the caller's value is
             // used.
-            _VCL_InitializeDefaults( root == null ? FormInitSection : false, false );
+            _VCL_InitializeDefaults( root == null ? FormInitSection : true, false );
             m_InUpdate --;
             success = true;
             }
