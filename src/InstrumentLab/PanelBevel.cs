@@ -121,10 +121,10 @@ namespace Ixvotix.InstrumentLab
                 // to a native instance its container has not created yet.
                 if( container.Get_Has_Storage() )
                     __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-                // With no source object, Width is left null. Calls that use Width, such as
-                // VCL_DestroyIntStorge, would then fail.
+                // With no source object, Width is created with no value to copy.
                 if( other == null )
                 {
+                    __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width");
                     VCL_ctor_success = true;
                     return;
                 }
@@ -187,6 +187,7 @@ namespace Ixvotix.InstrumentLab
                     __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
                 if( other == null )
                 {
+                    __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width");
                     VCL_ctor_success = true;
                     return;
                 }
