@@ -82,10 +82,13 @@ public class PointOffset : Ixvotix.SignalLab.BasicControlProperty
 	{
 		try
 		{
-			// Without a source the Left and Top fields stay null, so VCL_DestroyIntStorge would
-			// throw on such an instance; Destructor tolerates the nulls.
+			// Without a source the Left and Top fields are created with their default values.
 			if( other == null )
+			{
+				__m_VCL_Left = new Ixvotix.SignalLab.ElementSize( this, "Left" );
+				__m_VCL_Top = new Ixvotix.SignalLab.ElementSize( this, "Top" );
 				return;
+			}
 
 			__m_VCL_Left = new Ixvotix.SignalLab.ElementSize( this, "Left", other.Left );
 			__m_VCL_Top = new Ixvotix.SignalLab.ElementSize( this, "Top", other.Top );
@@ -116,7 +119,11 @@ public class PointOffset : Ixvotix.SignalLab.BasicControlProperty
 		try
 		{
 			if( other == null )
+			{
+				__m_VCL_Left = new Ixvotix.SignalLab.ElementSize( this, "Left" );
+				__m_VCL_Top = new Ixvotix.SignalLab.ElementSize( this, "Top" );
 				return;
+			}
 
 			__m_VCL_Left = new Ixvotix.SignalLab.ElementSize( this, "Left", other.Left );
 			__m_VCL_Top = new Ixvotix.SignalLab.ElementSize( this, "Top", other.Top );
