@@ -303,7 +303,7 @@ namespace Ixvotix.InstrumentLab
 
 		/// <summary>
 		/// Copies settings from other: from its store only the values that were assigned, otherwise
-		/// from its live properties. If other is null, Size, Gap and EdgeRadius stay null.
+		/// from its live properties. If other is null, Size, Gap and EdgeRadius get their defaults.
 		/// </summary>
 		public ProgressBarBlock( Vcl.IVclContainer container, int handle, ProgressBarBlock other ) : base( container, handle, other )
 		{
@@ -318,6 +318,9 @@ namespace Ixvotix.InstrumentLab
 				}
 				if( other == null )
 				{
+					__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
+					__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
+					__m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
 					iti_lr = true;
 					return ;
 				}
@@ -385,6 +388,9 @@ namespace Ixvotix.InstrumentLab
 				}
 				if( other == null )
 				{
+					__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
+					__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
+					__m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
 					iti_ls = true;
 					return ;
 				}
