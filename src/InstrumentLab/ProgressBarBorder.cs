@@ -63,13 +63,15 @@ namespace Ixvotix.InstrumentLab
 		}
 
 		/// <summary>
-		/// Only the copy constructors use this. A null source leaves both elements unset rather
-		/// than defaulted.
+		/// Only the copy constructors use this. A null source gets default elements.
 		/// </summary>
 		private void CopyElements( ProgressBarBorder other )
 		{
 			if( other == null )
+			{
+				CreateElements();
 				return;
+			}
 
 			// Copies are bound to this border under the same property names, so they never share
 			// elements with the source.
