@@ -94,10 +94,13 @@ public class SegmentPoint : Vcl.VclCollectionItem
 	{
 		try
 		{
-			// When there is no source item, Offset and Size are left null; only Destructor checks
-			// for that.
+			// When there is no source item, Offset and Size are created with their defaults.
 			if( other == null )
+			{
+				__m_VCL_Offset = new PointOffset( this, "Offset" );
+				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 				return;
+			}
 				
 			__m_VCL_Offset = new PointOffset( this, "Offset", other.Offset );
 			__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size", other.Size );
@@ -128,7 +131,11 @@ public class SegmentPoint : Vcl.VclCollectionItem
 		try
 		{
 			if( other == null )
+			{
+				__m_VCL_Offset = new PointOffset( this, "Offset" );
+				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 				return;
+			}
 				
 			__m_VCL_Offset = new PointOffset( this, "Offset", other.Offset );
 			__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size", other.Size );
