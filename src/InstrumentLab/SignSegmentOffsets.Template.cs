@@ -39,10 +39,10 @@ namespace Ixvotix.InstrumentLab
 		   bool IsHandled = false;
 		   try
 		   {
-			// With a null source, Separation stays unassigned, and later calls that use it, such
-			// as VCL_DestroyIntStorge, would meet a null field.
+			// With a null source, Separation is created with its default.
 			if ( other == null )
 			{
+			    __m_VCL_Separation = new Ixvotix.SignalLab.ElementSize ( this, "Separation" );
 			    IsHandled = true;
 			    return;
 			}
@@ -86,6 +86,7 @@ namespace Ixvotix.InstrumentLab
 		   {
 			if ( other == null )
 			{
+			    __m_VCL_Separation = new Ixvotix.SignalLab.ElementSize ( this, "Separation" );
 			    IsHandled = true;
 			    return;
 			}
