@@ -294,10 +294,13 @@ public class SpectrumBarPeaks : Ixvotix.SignalLab.BasicControlProperty
 		if( container.Get_Has_Storage() )
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-		// With no source, Height and Blocks stay null in this constructor. Later accesses to them,
-		// including VCL_DestroyIntStorge, will fail.
+		// With no source, Height and Blocks get their defaults and nothing else is copied.
 		if( other == null )
+		 {
+			__m_VCL_Height = new Ixvotix.SignalLab.ElementSize( this, "Height" );
+			__m_VCL_Blocks = new SpectrumBarBlocks( this, "Blocks" );
 			return;
+		 }
 		
 		__m_VCL_Height = new Ixvotix.SignalLab.ElementSize( this, "Height", other.Height );
 		__m_VCL_Blocks = new SpectrumBarBlocks( this, "Blocks", other.Blocks );
@@ -356,9 +359,13 @@ public class SpectrumBarPeaks : Ixvotix.SignalLab.BasicControlProperty
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 		// Same copy rules as the handle-based copy constructor. With no source, Height and Blocks
-		// stay null.
+		// get their defaults.
 		if( other == null )
+		 {
+			__m_VCL_Height = new Ixvotix.SignalLab.ElementSize( this, "Height" );
+			__m_VCL_Blocks = new SpectrumBarBlocks( this, "Blocks" );
 			return;
+		 }
 		
 		__m_VCL_Height = new Ixvotix.SignalLab.ElementSize( this, "Height", other.Height );
 		__m_VCL_Blocks = new SpectrumBarBlocks( this, "Blocks", other.Blocks );
