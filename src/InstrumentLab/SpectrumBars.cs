@@ -432,9 +432,17 @@ namespace Ixvotix.InstrumentLab
 				if( container.Get_Has_Storage() )
 					 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-				// With no source, the child property fields are not created here.
+				// With no source, the child properties are created with their defaults.
 				if( other == null )
 				{	
+					 __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
+					 __m_VCL_Height = new Ixvotix.SignalLab.ElementSize( this, "Height" );
+					 __m_VCL_Offset = new Ixvotix.SignalLab.ElementOffsets( this, "Offset" );
+					 __m_VCL_Max = new SpectrumBarsMax( this, "Max" );
+					 __m_VCL_Peaks = new SpectrumBarPeaks( this, "Peaks" );
+					 __m_VCL_Blocks = new SpectrumBarBlocks( this, "Blocks" );
+					 __m_VCL_Count = new SpectrumBarCount( this, "Count" );
+					 __m_VCL_ColorGroups = new SpectrumBarColorGroups( this, "ColorGroups" );
 					 __VCL_TmpResult = true;
 					return;
 				}
@@ -526,6 +534,14 @@ namespace Ixvotix.InstrumentLab
 
 				if( other == null )
 				{	
+					 __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
+					 __m_VCL_Height = new Ixvotix.SignalLab.ElementSize( this, "Height" );
+					 __m_VCL_Offset = new Ixvotix.SignalLab.ElementOffsets( this, "Offset" );
+					 __m_VCL_Max = new SpectrumBarsMax( this, "Max" );
+					 __m_VCL_Peaks = new SpectrumBarPeaks( this, "Peaks" );
+					 __m_VCL_Blocks = new SpectrumBarBlocks( this, "Blocks" );
+					 __m_VCL_Count = new SpectrumBarCount( this, "Count" );
+					 __m_VCL_ColorGroups = new SpectrumBarColorGroups( this, "ColorGroups" );
 					 __VCL_TmpResult = true;
 					return;
 				}
@@ -656,7 +672,7 @@ namespace Ixvotix.InstrumentLab
 		
         /// <summary>
         /// Calling this a second time is a no-op once m_IsDisposed is set. Each child is checked
-        /// for null, since some constructors leave the child fields unset.
+        /// for null, since a constructor that throws part way leaves child fields unset.
         /// </summary>
         private void ReleaseChildren()
         {
