@@ -279,11 +279,14 @@ public class ThermometerIndicator : Ixvotix.SignalLab.BasicControlProperty
             if( container.Get_Has_Storage() )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-            // With a null source the Width and Reservoir children are never created, so those
-            // fields stay null; Dispose tolerates that through ?. but VCL_DestroyIntStorge would
-            // not.
+            // With a null source the Width and Reservoir children are created with their own
+            // defaults and nothing is copied.
             if( other == null )
+            {
+                __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
+                __m_VCL_Reservoir = new ThermometerReservoir( this, "Reservoir" );
                 return;
+            }
 			
         	__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width", other.Width );
         	__m_VCL_Reservoir = new ThermometerReservoir( this, "Reservoir", other.Reservoir );
@@ -356,7 +359,11 @@ public class ThermometerIndicator : Ixvotix.SignalLab.BasicControlProperty
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
             if( other == null )
+            {
+                __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
+                __m_VCL_Reservoir = new ThermometerReservoir( this, "Reservoir" );
                 return;
+            }
 			
         	__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width", other.Width );
         	__m_VCL_Reservoir = new ThermometerReservoir( this, "Reservoir", other.Reservoir );
