@@ -558,10 +558,14 @@ namespace Ixvotix.InstrumentLab
 				{
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				}
-				// With no source to copy from, construction ends here and the four child
-				// properties stay null.
+				// With no source to copy from, the four child properties are created with their
+				// defaults.
 				if(other == null)
 				{
+					__m_VCL_BevelOuter = new PanelBevel(this, "BevelOuter");
+					__m_VCL_BevelInner = new PanelInnerBevel(this, "BevelInner");
+					__m_VCL_Width = new Ixvotix.SignalLab.ElementSize(this, "Width");
+					__m_VCL_CornerRadius = new Ixvotix.SignalLab.ElementSize(this, "CornerRadius");
 					FillOK = true;
 					return;
 				}
@@ -635,6 +639,10 @@ namespace Ixvotix.InstrumentLab
 				}
 				if(other == null)
 				{
+					__m_VCL_BevelOuter = new PanelBevel(this, "BevelOuter");
+					__m_VCL_BevelInner = new PanelInnerBevel(this, "BevelInner");
+					__m_VCL_Width = new Ixvotix.SignalLab.ElementSize(this, "Width");
+					__m_VCL_CornerRadius = new Ixvotix.SignalLab.ElementSize(this, "CornerRadius");
 					FillOK = true;
 					return;
 				}
@@ -749,7 +757,7 @@ namespace Ixvotix.InstrumentLab
 					temp.Dispose();
 				}
 			}
-			// Each child is checked for null, because a constructor given a null source leaves
+			// Each child is checked for null, because a constructor that throws part way leaves
 			// them unset.
 			if(__m_VCL_BevelOuter != null)
 				__m_VCL_BevelOuter.Dispose();
