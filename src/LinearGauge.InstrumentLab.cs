@@ -203,10 +203,12 @@ public class LinearGaugeRail : Ixvotix.SignalLab.BasicControlProperty
 			// Storage is created only when the container keeps storage, so the rail and its
 			// container agree on whether values are buffered.
 			if(container.Get_Has_Storage()) __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			// With a null source the child objects are not created here, so Position, Width and
-			// Length stay null unless the base constructor assigns them.
+			// With a null source, Position, Width and Length are created with their defaults.
 			if(other == null)
 			{
+				__m_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position");
+				__m_Width = new Ixvotix.SignalLab.ElementSize(this, "Width");
+				__m_Length = new Ixvotix.SignalLab.ElementSize(this, "Length");
 				__VCP_Temp_Success = true;
 				return;
 			}
@@ -266,6 +268,9 @@ public class LinearGaugeRail : Ixvotix.SignalLab.BasicControlProperty
 			if(container.Get_Has_Storage()) __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			if(other == null)
 			{
+				__m_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position");
+				__m_Width = new Ixvotix.SignalLab.ElementSize(this, "Width");
+				__m_Length = new Ixvotix.SignalLab.ElementSize(this, "Length");
 				__VCP_Temp_Success = true;
 				return;
 			}
