@@ -260,10 +260,11 @@ namespace InstrumentLab
 				// the container's deferred state.
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-				// With no source object, Size and CornerRadius stay null. Later calls that touch
-				// them directly would then fail.
+				// With no source object, Size and CornerRadius are created with their defaults.
 				if( other == null )
 				{
+					__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
+					__m_VCL_CornerRadius = new Ixvotix.SignalLab.ElementSize( this, "CornerRadius" );
 					ExceptionInConstructor = false;
 					return;
 				}
@@ -335,6 +336,8 @@ namespace InstrumentLab
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				if( other == null )
 				{
+					__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
+					__m_VCL_CornerRadius = new Ixvotix.SignalLab.ElementSize( this, "CornerRadius" );
 					ExceptionInConstructor = false;
 					return;
 				}
