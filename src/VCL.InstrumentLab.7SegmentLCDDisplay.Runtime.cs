@@ -104,7 +104,7 @@ SegmentIndents : Ixvotix.SignalLab.BasicControlProperty
     public override void VCL_DestroyIntStorge()
     {
         // This dereferences every field without a null check. It relies on all four children being
-        // present, which is not the case after a copy constructor is given a null other.
+        // present.
         __m_VCL_Left.VCL_DestroyIntStorge();
         __m_VCL_Right.VCL_DestroyIntStorge();
         __m_VCL_Top.VCL_DestroyIntStorge();
@@ -144,10 +144,14 @@ SegmentIndents : Ixvotix.SignalLab.BasicControlProperty
         try
         {
 
-            // With no source, the base is still initialised, but the four child fields are left
-            // null. Completed is set first so the finally block does not dispose the object.
+            // With no source, the four children are created with defaults. Completed is set so the
+            // finally block does not dispose the object.
             if( other == null )
             {
+                __m_VCL_Left = new Ixvotix.SignalLab.ElementSize( this, "Left" );
+                __m_VCL_Right = new Ixvotix.SignalLab.ElementSize( this, "Right" );
+                __m_VCL_Top = new Ixvotix.SignalLab.ElementSize( this, "Top" );
+                __m_VCL_Bottom = new Ixvotix.SignalLab.ElementSize( this, "Bottom" );
                 Completed = true;
                 return;
             }
@@ -192,6 +196,10 @@ SegmentIndents : Ixvotix.SignalLab.BasicControlProperty
 
             if( other == null )
             {
+                __m_VCL_Left = new Ixvotix.SignalLab.ElementSize( this, "Left" );
+                __m_VCL_Right = new Ixvotix.SignalLab.ElementSize( this, "Right" );
+                __m_VCL_Top = new Ixvotix.SignalLab.ElementSize( this, "Top" );
+                __m_VCL_Bottom = new Ixvotix.SignalLab.ElementSize( this, "Bottom" );
                 Completed = true;
                 return;
             }
@@ -270,8 +278,7 @@ SegmentIndents : Ixvotix.SignalLab.BasicControlProperty
         // Children are released only once. After the object is marked disposed, a repeated Dispose
         // does not touch the child fields again.
         if( m_IsDisposed ) return;
-         // The null-conditional calls cover objects built from a null other, where no children
-         // were created.
+         // The null-conditional calls cover a constructor that throws part way.
          __m_VCL_Left?.Dispose(); __m_VCL_Right?.Dispose(); __m_VCL_Top?.Dispose(); __m_VCL_Bottom?.Dispose();
     }
 		
@@ -398,10 +405,12 @@ DecimalPointOffset : Ixvotix.SignalLab.BasicControlProperty
         try
         {
 
-            // With no source, the children are left null and the object is still counted as fully
-            // built.
+            // With no source, the children are created with defaults and the object is counted as
+            // fully built.
             if( other == null )
             {
+                __m_VCL_Right = new Ixvotix.SignalLab.ElementSize( this, "Right" );
+                __m_VCL_Bottom = new Ixvotix.SignalLab.ElementSize( this, "Bottom" );
                 Completed = true;
                 return;
             }
@@ -441,6 +450,8 @@ DecimalPointOffset : Ixvotix.SignalLab.BasicControlProperty
 
             if( other == null )
             {
+                __m_VCL_Right = new Ixvotix.SignalLab.ElementSize( this, "Right" );
+                __m_VCL_Bottom = new Ixvotix.SignalLab.ElementSize( this, "Bottom" );
                 Completed = true;
                 return;
             }
@@ -511,7 +522,7 @@ DecimalPointOffset : Ixvotix.SignalLab.BasicControlProperty
         // This skips releasing the children once the object is already disposed, so repeated
         // Dispose calls are harmless here.
         if( m_IsDisposed ) return;
-         // The null checks cover the case where a null other left the fields unset.
+         // The null checks cover a constructor that throws part way.
          __m_VCL_Right?.Dispose(); __m_VCL_Bottom?.Dispose();
     }
 		
@@ -576,7 +587,7 @@ DecimalPointSegment : Ixvotix.SignalLab.OptionalInstrumentProperty
             // segment, is created from value under the name "Offset".
             Remove_VCL_Child( __m_VCL_Offset );
             // This goes through DecimalPointOffset's copy constructor. A null value therefore
-            // yields an offset object whose own Right and Bottom are not created.
+            // yields an offset object with default Right and Bottom.
             __m_VCL_Offset = new DecimalPointOffset( this, "Offset", value );
         }
     }
@@ -637,10 +648,12 @@ DecimalPointSegment : Ixvotix.SignalLab.OptionalInstrumentProperty
         try
         {
 
-            // With no source, Offset and Size stay null, and Completed is set so the object is not
-            // disposed.
+            // With no source, Offset and Size are created with defaults, and Completed is set so
+            // the object is not disposed.
             if( other == null )
             {
+                __m_VCL_Offset = new DecimalPointOffset( this, "Offset" );
+                __m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
                 Completed = true;
                 return;
             }
@@ -681,6 +694,8 @@ DecimalPointSegment : Ixvotix.SignalLab.OptionalInstrumentProperty
 
             if( other == null )
             {
+                __m_VCL_Offset = new DecimalPointOffset( this, "Offset" );
+                __m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
                 Completed = true;
                 return;
             }
