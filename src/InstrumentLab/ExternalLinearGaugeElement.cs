@@ -221,8 +221,8 @@ namespace Ixvotix.InstrumentLab
             try
             {
             m_InUpdate ++;
-            // Owner given: FormInitSection false; otherwise the caller's value is used.
-            _VCL_InitializeDefaults( root == null ? FormInitSection : false, false );
+            // Owner given: FormInitSection true; otherwise the caller's value is used.
+            _VCL_InitializeDefaults( root == null ? FormInitSection : true, false );
             m_InUpdate --;
             success = true;
             }
