@@ -287,11 +287,15 @@ namespace InstrumentLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new Segment.__T_VCL_TMP_STORAGE__();
 
-		        // With a null source, the Gap, Width and InactiveColor fields stay null. Later
-		        // code that calls members on them, such as VCL_DestroyIntStorge, needs them to be
-		        // set.
+		        // With a null source, the Gap, Width and InactiveColor fields are created with
+		        // their defaults.
 		        if( other == null )
+		        {
+			        __m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
+			        __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
+			        __m_VCL_InactiveColor = new InactiveColor( this, "InactiveColor" );
 			        return;
+		        }
 
         		__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap", other.Gap );
 		        __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width", other.Width );
@@ -358,7 +362,12 @@ namespace InstrumentLab
 					__VCL_TMP_Storage__ = new Segment.__T_VCL_TMP_STORAGE__();
 
 		        if( other == null )
+		        {
+			        __m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
+			        __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
+			        __m_VCL_InactiveColor = new InactiveColor( this, "InactiveColor" );
 			        return;
+		        }
 
         		__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap", other.Gap );
 		        __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width", other.Width );
@@ -462,8 +471,8 @@ namespace InstrumentLab
 				};
 			};
 
-			// Each child is null-checked because a constructor given a null source never creates
-			// them.
+			// Each child is null-checked because a constructor that throws part way leaves some
+			// unset.
 			System.IDisposable tmpStorageDisp;
 			tmpStorageDisp = __m_VCL_Gap;
 			if( tmpStorageDisp != null )
@@ -549,10 +558,12 @@ namespace InstrumentLab
         {
 			try
 			{
-		        // With a null source, Width stays null, and both VCL_DestroyIntStorge and reading
-		        // Width depend on it being set.
+		        // With a null source, Width is created with its default.
 		        if( other == null )
+		        {
+			        __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
 			        return;
+		        }
 
         		__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width", other.Width );
             }
@@ -581,7 +592,10 @@ namespace InstrumentLab
 			try
 			{
 		        if( other == null )
+		        {
+			        __m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
 			        return;
+		        }
 
         		__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width", other.Width );
             }
@@ -632,8 +646,8 @@ namespace InstrumentLab
         }
 
         /// <summary>
-        /// This class owns only the Width child. The null check covers the case where a null source
-        /// left Width unset.
+        /// This class owns only the Width child. The null check covers the case where a constructor
+        /// threw before Width was set.
         /// </summary>
         void DoDispose() 
         {
