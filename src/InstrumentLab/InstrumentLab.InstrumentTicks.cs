@@ -231,6 +231,9 @@ namespace Ixvotix.InstrumentLab
 
 				if( other == null )
 				{
+					__m_VCL_Thickness = new Ixvotix.SignalLab.ElementSize( this, "Thickness" );
+					__m_VCL_Length = new Ixvotix.SignalLab.ElementSize( this, "Length" );
+					__m_VCL_Brush = new Ixvotix.SignalLab.GPBrush( this, "Brush" );
 					Error = false;
 					return;
 				}
@@ -312,6 +315,9 @@ namespace Ixvotix.InstrumentLab
 
 				if( other == null )
 				{
+					__m_VCL_Thickness = new Ixvotix.SignalLab.ElementSize( this, "Thickness" );
+					__m_VCL_Length = new Ixvotix.SignalLab.ElementSize( this, "Length" );
+					__m_VCL_Brush = new Ixvotix.SignalLab.GPBrush( this, "Brush" );
 					Error = false;
 					return;
 				}
