@@ -817,9 +817,11 @@ public class ClockHands : Ixvotix.SignalLab.BasicControlProperty
 		bool __x000 = false;
 		try
 		{
-			// With a null source the constructor returns before creating the child hands, leaving
-			// the three fields null.
+			// With a null source the child hands are created with their defaults.
 			if( other == null ) {
+				__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours" );
+				__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes" );
+				__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds" );
 				__x000 = true;
 				return;
 			}
@@ -858,6 +860,9 @@ public class ClockHands : Ixvotix.SignalLab.BasicControlProperty
 		try
 		{
 			if( other == null ) {
+				__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours" );
+				__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes" );
+				__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds" );
 				__x000 = true;
 				return;
 			}
