@@ -623,10 +623,13 @@ namespace Ixvotix.InstrumentLab
 		        if( container.Get_Has_Storage() )
 			        __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-		        // When other is null this returns before the four child objects are created, so
-		        // they stay null in that case.
+		        // When other is null the four child objects are created with their defaults.
 		        if( other == null )
 		        {
+			        __m_VCL_Blocks = new ProgressBarBlock( this, "Blocks" );
+			        __m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
+			        __m_VCL_Colors = new Ixvotix.SignalLab.ColorItems( this, "Colors" );
+			        __m_VCL_Background = new ProgressBarGaugeBackground( this, "Background" );
 			        LDone = true;
 			        return;
 		        }
@@ -698,6 +701,10 @@ namespace Ixvotix.InstrumentLab
 
 		        if( other == null )
 		        {
+			        __m_VCL_Blocks = new ProgressBarBlock( this, "Blocks" );
+			        __m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
+			        __m_VCL_Colors = new Ixvotix.SignalLab.ColorItems( this, "Colors" );
+			        __m_VCL_Background = new ProgressBarGaugeBackground( this, "Background" );
 			        LDone = true;
 			        return;
 		        }
@@ -811,7 +818,7 @@ namespace Ixvotix.InstrumentLab
 			(__VCL_TMP_Storage__ as IDisposable)?.Dispose();
 
 			// The null-conditional calls cover construction paths that never create the children,
-			// such as a null source in the copy constructors.
+			// such as a constructor that throws part way.
 			__m_VCL_Blocks?.Dispose();
 			__m_VCL_EdgeRadius?.Dispose();
 			__m_VCL_Colors?.Dispose();
