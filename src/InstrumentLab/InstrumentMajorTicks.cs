@@ -76,8 +76,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			try
 			{
-			    // Both end ticks are created in every constructor path except a copy from a null
-			    // source.
+			    // Both end ticks are created in every constructor path.
 			    InstrumentMajorTicks_MinTick = new InstrumentEndTick( this, "MinTick" );
 			    InstrumentMajorTicks_MaxTick = new InstrumentEndTick( this, "MaxTick" );
 
@@ -96,10 +95,14 @@ namespace Ixvotix.InstrumentLab
 		{
 			try
 			{
-			  // Returning early here leaves MinTick and MaxTick null, as the base constructor does
-			  // for Labels.
+			  // With a null source, default MinTick and MaxTick are created, as the base constructor
+			  // does for Labels.
 			  if( other == null )
+			  {
+			     InstrumentMajorTicks_MinTick = new InstrumentEndTick( this, "MinTick" );
+			     InstrumentMajorTicks_MaxTick = new InstrumentEndTick( this, "MaxTick" );
 			     return;
+			  }
 			  // MinTick is copied before MaxTick. If MaxTick's construction throws, the catch
 			  // disposes the base while MinTick is already built.
 			  InstrumentMajorTicks_MinTick = new InstrumentEndTick( this, "MinTick", other.MinTick );
@@ -140,7 +143,11 @@ namespace Ixvotix.InstrumentLab
 			try
 			{
 			  if( other == null )
+			  {
+			     InstrumentMajorTicks_MinTick = new InstrumentEndTick( this, "MinTick" );
+			     InstrumentMajorTicks_MaxTick = new InstrumentEndTick( this, "MaxTick" );
 			     return;
+			  }
 			  InstrumentMajorTicks_MinTick = new InstrumentEndTick( this, "MinTick", other.MinTick );
 			  InstrumentMajorTicks_MaxTick = new InstrumentEndTick( this, "MaxTick", other.MaxTick );
 
@@ -212,8 +219,8 @@ namespace Ixvotix.InstrumentLab
             if( m_IsDisposed )
                return;
 
-            // The null-conditional calls tolerate a copy made from a null source, where both
-            // fields stay unassigned.
+            // The null-conditional calls tolerate a constructor that threw before both fields
+            // were assigned.
             InstrumentMajorTicks_MinTick?.Dispose();
 			InstrumentMajorTicks_MaxTick?.Dispose();
 		}
