@@ -183,10 +183,13 @@ namespace Ixvotix.InstrumentLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-				// With no source, Ranges and Width stay null; later code that dereferences them
-				// unconditionally, such as VCL_DestroyIntStorge, depends on them being set.
+				// With no source, Ranges and Width are created with their defaults.
 				if( other == null )
+				{
+					__m_VCL_Ranges = new AnalogGaugeRanges( this, "Ranges" );
+					__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
 					return;
+				}
 
 				__m_VCL_Ranges = new AnalogGaugeRanges( this, "Ranges", other.Ranges );
 				__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width", other.Width );
@@ -239,7 +242,11 @@ namespace Ixvotix.InstrumentLab
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 				if( other == null )
+				{
+					__m_VCL_Ranges = new AnalogGaugeRanges( this, "Ranges" );
+					__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width" );
 					return;
+				}
 
 				__m_VCL_Ranges = new AnalogGaugeRanges( this, "Ranges", other.Ranges );
 				__m_VCL_Width = new Ixvotix.SignalLab.ElementSize( this, "Width", other.Width );
