@@ -125,6 +125,14 @@ namespace Ixvotix.InstrumentLab.Tests
 				Assert.NotSame(Ranges.Ranges, Gauge.Ranges.Ranges);
 				AssertInStep(Gauge.Ranges.Ranges, 5);
 				Assert.Equal(0, Native.HandleOf(Glass));
+
+				// A null source gives sub-objects whose own children are there to set.
+				Gauge.Scale = null;
+				Gauge.Center = null;
+				Gauge.Scale.Precision.FixedPrecision = false;
+				Assert.Equal(0, Native.Int(Gauge.Scale.Precision, "FixedPrecision"));
+				Assert.Equal(ChildOf(Gauge.Scale.MajorTicks.MaxTick, "TickLabel"), Native.HandleOf(Gauge.Scale.MajorTicks.MaxTick.TickLabel));
+				Assert.Equal(ChildOf(Gauge.Center.Top, "Size"), Native.HandleOf(Gauge.Center.Top.Size));
 			}
 		}
 

@@ -198,6 +198,9 @@ namespace Ixvotix.InstrumentLab.Tests
 				Live.Border = Panel.Border;
 				Assert.Equal(1, Native.Int(Live.Border, "Shape"));
 				Assert.Equal(1, Native.Int(Live.Border.BevelOuter, "Style"));
+				Live.Border = null;
+				Live.Border.BevelOuter.Style = BevelStyle.bevRaised;
+				Assert.Equal(1, Native.Int(Live.Border.BevelOuter, "Style"));
 				Panel.Border.BevelInner.Style = BevelStyle.bevRaised;
 				Panel.Glass.Visible = true;
 				Assert.Equal(1, Native.Int(Panel.Border.BevelInner, "Style"));
