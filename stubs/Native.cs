@@ -215,15 +215,15 @@ namespace Ixvotix.InstrumentLab.Native
 	{
 		protected _EventHandlerBase_(object aOwner) : base(aOwner) { }
 
-		public abstract void Delegate(int P1);
+		public abstract void Delegate(int aHandle);
 	}
 
-	/// <summary>The dispatcher of OnCustomSymbol: P2, P3, P4 = column, row, symbol; P5 = the segments written back.</summary>
+	/// <summary>The dispatcher of OnCustomSymbol: the segments the handler leaves are written back to aSegments.</summary>
 	public abstract class _CustomSegmentSymbolBase_ : _NativeEventLink_
 	{
 		protected _CustomSegmentSymbolBase_(object aOwner) : base(aOwner) { }
 
-		public abstract void Delegate(int P1, uint P2, uint P3, sbyte P4, ref uint P5);
+		public abstract void Delegate(int aHandle, uint aCol, uint aRow, sbyte aSymbol, ref uint aSegments);
 	}
 
 	public static class TILAnalogClock { public static void _LoagVCLLibrary_() { Vcl.Native.Access.LoadClass("TILAnalogClock"); } }

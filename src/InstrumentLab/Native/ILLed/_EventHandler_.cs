@@ -13,7 +13,7 @@ namespace Ixvotix.InstrumentLab.Native.ILLed
 
     public _EventHandler_( object aOwner ) : base( aOwner ) { }
 
-    public override void Delegate( int P1 ) 
+    public override void Delegate( int aHandle ) 
 	{
 		mCallBack( mOwner, new System.EventArgs() );      
     }

@@ -11,14 +11,14 @@ public class _CustomSegmentSymbol_ : _CustomSegmentSymbolBase_
 
 
 	/// <summary>
-	/// The current segment value P5 is passed to the handler, and whatever the handler leaves in
-	/// args.Segments is written back to the native caller.
+	/// The current segment value aSegments is passed to the handler, and whatever the handler
+	/// leaves in args.Segments is written back to the native caller.
 	/// </summary>
-	public override void Delegate( Int32 P1, uint P2, uint P3, sbyte P4, ref uint P5 )
+	public override void Delegate( Int32 aHandle, uint aCol, uint aRow, sbyte aSymbol, ref uint aSegments )
 	{
-		Ixvotix.InstrumentLab.CustomSegmentSymbolArgs args = new Ixvotix.InstrumentLab.CustomSegmentSymbolArgs( P2, P3, P4, P5 );
+		Ixvotix.InstrumentLab.CustomSegmentSymbolArgs args = new Ixvotix.InstrumentLab.CustomSegmentSymbolArgs( aCol, aRow, aSymbol, aSegments );
 		mCallBack( mOwner, args );
-		P5 = args.Segments;
+		aSegments = args.Segments;
 	}
 
 

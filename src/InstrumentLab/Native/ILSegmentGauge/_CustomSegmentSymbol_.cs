@@ -9,19 +9,19 @@ namespace Ixvotix.InstrumentLab.Native.ILSegmentGauge
 		public _CustomSegmentSymbol_ ( object aOwner ) : base(aOwner) {}
 		
 		public override void Delegate  ( 
-		    int     P1, 
-		    uint    P2, 
-		    uint    P3, 
-		    sbyte   P4,
-		    ref uint  P5 )
+		    int     aHandle, 
+		    uint    aCol, 
+		    uint    aRow, 
+		    sbyte   aSymbol,
+		    ref uint  aSegments )
 		{
-		    Ixvotix.InstrumentLab.CustomSegmentSymbolArgs args = new Ixvotix.InstrumentLab.CustomSegmentSymbolArgs ( P2, P3, P4, P5 );
+		    Ixvotix.InstrumentLab.CustomSegmentSymbolArgs args = new Ixvotix.InstrumentLab.CustomSegmentSymbolArgs ( aCol, aRow, aSymbol, aSegments );
 		    
-		    // The handler may change args.Segments; copying it back into P5 afterwards is what
-		    // returns the result to the native caller.
+		    // The handler may change args.Segments; copying it back into aSegments afterwards is
+		    // what returns the result to the native caller.
 		    mCallBack ( mOwner, args);
 		    
-		    P5 = args.Segments;
+		    aSegments = args.Segments;
 		}
 		
 		protected Ixvotix.InstrumentLab.CustomSegmentSymbol			mCallBack;

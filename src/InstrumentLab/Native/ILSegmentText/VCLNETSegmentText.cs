@@ -18,15 +18,15 @@ namespace Ixvotix.InstrumentLab.Native.ILSegmentText
 		public _CustomSegmentSymbol_(Object aOwner) : base(aOwner)
 		{
 		}
-		public override void Delegate(Int32 P1, UInt32 P2, UInt32 P3, SByte P4, ref UInt32 P5)
+		public override void Delegate(Int32 aHandle, UInt32 aCol, UInt32 aRow, SByte aSymbol, ref UInt32 aSegments)
 		{
-			// The native callback's P2, P3, P4 and P5 are handed to the managed handler; P1 is not
-			// passed on.
-			CustomSegmentSymbolArgs VCL_ARGS = new CustomSegmentSymbolArgs(P2, P3, P4, P5);
-			mCallBack((object)mOwner, VCL_ARGS);
+			// The native callback's aCol, aRow, aSymbol and aSegments are handed to the managed
+			// handler; aHandle is not passed on.
+			CustomSegmentSymbolArgs VCL_ARGS = new CustomSegmentSymbolArgs(aCol, aRow, aSymbol, aSegments);
+			mCallBack(mOwner, VCL_ARGS);
 			// Whatever the handler leaves in Segments is written back through the ref parameter,
 			// so the native side draws that segment mask.
-			P5 = VCL_ARGS.Segments;
+			aSegments = VCL_ARGS.Segments;
 		}
 
 		public void AddReff(int aHandle, string aEventName, Ixvotix.InstrumentLab.CustomSegmentSymbol aDelegate)
