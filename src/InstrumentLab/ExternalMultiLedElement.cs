@@ -97,8 +97,8 @@ namespace Ixvotix.InstrumentLab
 				OpenVcl("TILExternalMultiLedElement", FormInitSection,!(!m_FromDesignMode && (m_InUpdate != 0)));
 			if( Get_VCL_Handle() != 0 )
 			{
-				bool iti_li = fInInit;
-				fInInit = iti_li;
+				bool tmpOldInInit = fInInit;
+				fInInit = tmpOldInInit;
 			}
 			// Position and Size are built after OpenVcl so they bind to the native object that now
 			// exists; earlier wrappers are detached first.
@@ -117,7 +117,7 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		public ExternalMultiLedElement( System.ComponentModel.IComponent root, [MarshalAs( UnmanagedType.U1 )] bool FormInitSection, [MarshalAs( UnmanagedType.U1 )] bool __unnamed002) : base( root, FormInitSection, false )
 		{
-			bool iti_le = false;
+			bool success = false;
 			try
 			{
 				// Raising m_InUpdate makes MakeVCLInstance a no-op and changes the OpenVcl flag
@@ -126,62 +126,62 @@ namespace Ixvotix.InstrumentLab
 				++ m_InUpdate;
 				_VCL_InitializeDefaults(root == null ? false : true,true);
 				-- m_InUpdate;
-				iti_le = true;
+				success = true;
 			}
 			finally
 			{
 				// A partly built object is disposed so that a native handle opened before the
 				// failure does not leak.
-				if( ! iti_le )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ExternalMultiLedElement( System.ComponentModel.IComponent root, [MarshalAs( UnmanagedType.U1 )] bool FormInitSection ) : base( root, FormInitSection, false )
 		{
-			bool iti_le = false;
+			bool success = false;
 			try
 			{
 				++ m_InUpdate;
 				_VCL_InitializeDefaults(root == null ? false : true,false);
 				-- m_InUpdate;
-				iti_le = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_le )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ExternalMultiLedElement( [MarshalAs( UnmanagedType.U1 )] bool FormInitSection ) : base( FormInitSection )
 		{
-			bool iti_lf = false;
+			bool success = false;
 			try
 			{
 				_VCL_InitializeDefaults( FormInitSection, false );
-				iti_lf = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lf )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ExternalMultiLedElement( System.ComponentModel.IComponent root ) : base( root )
 		{
-			bool iti_le = false;
+			bool success = false;
 			try
 			{
 				++ m_InUpdate;
 				_VCL_InitializeDefaults(root == null ? false : true,false);
 				-- m_InUpdate;
-				iti_le = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_le )
+				if( ! success )
 					Dispose( true );
 			}
 		}
@@ -192,30 +192,30 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		public ExternalMultiLedElement( int unnamed_parameter_placeholder ) : base( 100 )
 		{
-			bool iti_lf = false;
+			bool success = false;
 			try
 			{
 				_VCL_InitializeDefaults(false,true);
-				iti_lf = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lf )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ExternalMultiLedElement() : base( 100 )
 		{
-			bool iti_lf = false;
+			bool success = false;
 			try
 			{
 				_VCL_InitializeDefaults(false,false);
-				iti_lf = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lf )
+				if( ! success )
 					Dispose( true );
 			}
 		}

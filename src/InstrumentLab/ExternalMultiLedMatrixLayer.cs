@@ -49,104 +49,104 @@ namespace Ixvotix.InstrumentLab
 				OpenVcl("TILExternalMultiLedMatrixLayer", FormInitSection,!(!m_FromDesignMode && (m_InUpdate != 0)));
 			if( Get_VCL_Handle() != 0 )
 			{
-				bool iti_lw = fInInit;
-				fInInit = iti_lw;
+				bool tmpOldInInit = fInInit;
+				fInInit = tmpOldInInit;
 			}
 			base._VCL_InitializeDefaults( FormInitSection, true );
 		}
 
 		public ExternalMultiLedMatrixLayer( System.ComponentModel.IComponent root, [MarshalAs( UnmanagedType.U1 )] bool FormInitSection, [MarshalAs( UnmanagedType.U1 )] bool __unnamed002) : base( root, FormInitSection, false )
 		{
-			bool iti_lv = false;
+			bool success = false;
 			try
 			{
 				++ m_InUpdate;
 				_VCL_InitializeDefaults(root == null ? false : true,true);
 				-- m_InUpdate;
-				iti_lv = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lv )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ExternalMultiLedMatrixLayer( System.ComponentModel.IComponent root, [MarshalAs( UnmanagedType.U1 )] bool FormInitSection ) : base( root, FormInitSection, false )
 		{
-			bool iti_lv = false;
+			bool success = false;
 			try
 			{
 				++ m_InUpdate;
 				_VCL_InitializeDefaults(root == null ? false : true,false);
 				-- m_InUpdate;
-				iti_lv = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lv )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ExternalMultiLedMatrixLayer( [MarshalAs( UnmanagedType.U1 )] bool FormInitSection ) : base( FormInitSection )
 		{
-			bool iti_lx = false;
+			bool success = false;
 			try
 			{
 				_VCL_InitializeDefaults( FormInitSection, false );
-				iti_lx = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lx )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ExternalMultiLedMatrixLayer( System.ComponentModel.IComponent root ) : base( root )
 		{
-			bool iti_lv = false;
+			bool success = false;
 			try
 			{
 				++ m_InUpdate;
 				_VCL_InitializeDefaults(root == null ? false : true,false);
 				-- m_InUpdate;
-				iti_lv = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lv )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ExternalMultiLedMatrixLayer( int unnamed_parameter_placeholder ) : base( 100 )
 		{
-			bool iti_lx = false;
+			bool success = false;
 			try
 			{
 				_VCL_InitializeDefaults(false,true);
-				iti_lx = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lx )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ExternalMultiLedMatrixLayer() : base( 100 )
 		{
-			bool iti_lx = false;
+			bool success = false;
 			try
 			{
 				_VCL_InitializeDefaults(false,false);
-				iti_lx = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lx )
+				if( ! success )
 					Dispose( true );
 			}
 		}

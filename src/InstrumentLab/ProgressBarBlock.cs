@@ -48,14 +48,14 @@ namespace Ixvotix.InstrumentLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				ProgressBarBlock.__T_VCL_TMP_STORAGE__ iti_lp = new ProgressBarBlock.__T_VCL_TMP_STORAGE__();
+				ProgressBarBlock.__T_VCL_TMP_STORAGE__ tmpStorage = new ProgressBarBlock.__T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
 				{
-					iti_lp.Enabled.Set( Enabled );
-					iti_lp.Monolithic.Set( Monolithic );
-					iti_lp.Monochrome.Set( Monochrome );
+					tmpStorage.Enabled.Set( Enabled );
+					tmpStorage.Monolithic.Set( Monolithic );
+					tmpStorage.Monochrome.Set( Monochrome );
 				}
-				__VCL_TMP_Storage__ = iti_lp;
+				__VCL_TMP_Storage__ = tmpStorage;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
 		}
@@ -66,23 +66,23 @@ namespace Ixvotix.InstrumentLab
 			// handle instead of back into the store.
 			if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				ProgressBarBlock.__T_VCL_TMP_STORAGE__ iti_lq = __VCL_TMP_Storage__;
+				ProgressBarBlock.__T_VCL_TMP_STORAGE__ tmpStorage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
-				if( iti_lq.Enabled.IsAssigned() )
+				if( tmpStorage.Enabled.IsAssigned() )
 				{
-					Enabled = iti_lq.Enabled.Get();
+					Enabled = tmpStorage.Enabled.Get();
 				}
-				if( iti_lq.Monolithic.IsAssigned() )
+				if( tmpStorage.Monolithic.IsAssigned() )
 				{
-					Monolithic = iti_lq.Monolithic.Get();
+					Monolithic = tmpStorage.Monolithic.Get();
 				}
-				if( iti_lq.Monochrome.IsAssigned() )
+				if( tmpStorage.Monochrome.IsAssigned() )
 				{
-					Monochrome = iti_lq.Monochrome.Get();
+					Monochrome = tmpStorage.Monochrome.Get();
 				}
-				if( iti_lq is System.IDisposable )
+				if( tmpStorage is System.IDisposable )
 				{
-					( iti_lq as System.IDisposable ).Dispose();
+					( tmpStorage as System.IDisposable ).Dispose();
 				}
 			}
 			base.VCL_PopulateFromStorage();
@@ -286,17 +286,17 @@ namespace Ixvotix.InstrumentLab
 
 		public ProgressBarBlock( int handle ) : base( handle )
 		{
-			bool iti_lr = false;
+			bool success = false;
 			try
 			{
 				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 				__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
 				__m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
-				iti_lr = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lr )
+				if( ! success )
 					Dispose( true );
 			}
 		}
@@ -307,7 +307,7 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		public ProgressBarBlock( Vcl.IVclContainer container, int handle, ProgressBarBlock other ) : base( container, handle, other )
 		{
-			bool iti_lr = false;
+			bool success = false;
 			try
 			{
 				// When the container is itself still storing, values copied from other land in
@@ -321,7 +321,7 @@ namespace Ixvotix.InstrumentLab
 					__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 					__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
 					__m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
-					iti_lr = true;
+					success = true;
 					return ;
 				}
 				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size", other.Size );
@@ -341,24 +341,24 @@ namespace Ixvotix.InstrumentLab
 					{
 						Monochrome = other.__VCL_TMP_Storage__.Monochrome.Get();
 					}
-					iti_lr = true;
+					success = true;
 					return ;
 				}
 				Enabled = other.Enabled;
 				Monolithic = other.Monolithic;
 				Monochrome = other.Monochrome;
-				iti_lr = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lr )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ProgressBarBlock( Vcl.IVclContainer container, int handle ) : base( container, handle )
 		{
-			bool iti_ls = false;
+			bool success = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -368,18 +368,18 @@ namespace Ixvotix.InstrumentLab
 				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 				__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
 				__m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
-				iti_ls = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_ls )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ProgressBarBlock( Vcl.IVclContainer container, string property_name, ProgressBarBlock other ) : base( container, property_name, other )
 		{
-			bool iti_ls = false;
+			bool success = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -391,7 +391,7 @@ namespace Ixvotix.InstrumentLab
 					__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 					__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
 					__m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
-					iti_ls = true;
+					success = true;
 					return ;
 				}
 				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size", other.Size );
@@ -411,24 +411,24 @@ namespace Ixvotix.InstrumentLab
 					{
 						Monochrome = other.__VCL_TMP_Storage__.Monochrome.Get();
 					}
-					iti_ls = true;
+					success = true;
 					return ;
 				}
 				Enabled = other.Enabled;
 				Monolithic = other.Monolithic;
 				Monochrome = other.Monochrome;
-				iti_ls = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_ls )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ProgressBarBlock( Vcl.IVclContainer container, string property_name ) : base( container, property_name )
 		{
-			bool iti_lt = false;
+			bool success = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -438,18 +438,18 @@ namespace Ixvotix.InstrumentLab
 				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 				__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
 				__m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
-				iti_lt = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lt )
+				if( ! success )
 					Dispose( true );
 			}
 		}
 
 		public ProgressBarBlock( Vcl.IVclContainer container ) : base( container )
 		{
-			bool iti_ls = false;
+			bool success = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -459,11 +459,11 @@ namespace Ixvotix.InstrumentLab
 				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 				__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
 				__m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
-				iti_ls = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_ls )
+				if( ! success )
 					Dispose( true );
 			}
 		}
@@ -473,18 +473,18 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		public ProgressBarBlock()
 		{
-			bool iti_lt = false;
+			bool success = false;
 			try
 			{
 				__VCL_TMP_Storage__ = new ProgressBarBlock.__T_VCL_TMP_STORAGE__();
 				__m_VCL_Size = new Ixvotix.SignalLab.ElementSize( this, "Size" );
 				__m_VCL_Gap = new Ixvotix.SignalLab.ElementSize( this, "Gap" );
 				__m_VCL_EdgeRadius = new Ixvotix.SignalLab.ElementSize( this, "EdgeRadius" );
-				iti_lt = true;
+				success = true;
 			}
 			finally
 			{
-				if( ! iti_lt )
+				if( ! success )
 					Dispose( true );
 			}
 		}
