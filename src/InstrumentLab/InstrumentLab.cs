@@ -17,8 +17,8 @@ public class ExternalClockHandElement : Ixvotix.InstrumentLab.BasicClockHand
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	public override bool Get_Has_Storage()
 	{
-		bool __fres =(__VCL_TMP_Storage__ != null);
-		return __fres;
+		bool result =(__VCL_TMP_Storage__ != null);
+		return result;
 	}
 
 	public override void VCL_PopulateStorage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]  bool InvalidateHandle)
@@ -27,14 +27,14 @@ public class ExternalClockHandElement : Ixvotix.InstrumentLab.BasicClockHand
 		{
 			// Storage is filled from the live properties only when a native handle exists;
 			// otherwise it starts empty and nothing counts as assigned.
-			__T_VCL_TMP_STORAGE__ __x000 = (new __T_VCL_TMP_STORAGE__());
+			__T_VCL_TMP_STORAGE__ tmpStorage = (new __T_VCL_TMP_STORAGE__());
 			if( Get_Own_Handle() != 0 )
 			{
-				__x000.TimeSource.Set(TimeSource);
-				System.DateTime r00 = Value;
-				__x000.Value.Set(r00);
+				tmpStorage.TimeSource.Set(TimeSource);
+				System.DateTime time = Value;
+				tmpStorage.Value.Set(time);
 			}
-			__VCL_TMP_Storage__ = __x000;
+			__VCL_TMP_Storage__ = tmpStorage;
 		}
 		// The base class populates its own storage after this class has, whether or not storage
 		// already existed here.
@@ -48,21 +48,21 @@ public class ExternalClockHandElement : Ixvotix.InstrumentLab.BasicClockHand
 		if( ( Get_Own_Handle() != 0 ) &&
 			( __VCL_TMP_Storage__ != null ) )
 		{
-			__T_VCL_TMP_STORAGE__ __x000 = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ tmpStorage = __VCL_TMP_Storage__;
 			// The storage field is cleared before the setters below run, so each setter sees no
 			// storage and writes straight to the native handle instead of back into the storage
 			// being drained.
 			__VCL_TMP_Storage__ = null;
-			if( __x000.TimeSource.IsAssigned() )
-				TimeSource = __x000.TimeSource.Get();
+			if( tmpStorage.TimeSource.IsAssigned() )
+				TimeSource = tmpStorage.TimeSource.Get();
 
-			if( __x000.Value.IsAssigned() )
+			if( tmpStorage.Value.IsAssigned() )
 			{
-				System.DateTime r00 = __x000.Value.Get();
-				Value = r00;
+				System.DateTime time = tmpStorage.Value.Get();
+				Value = time;
 			}
 
-			(__x000 as System.IDisposable)?.Dispose();
+			(tmpStorage as System.IDisposable)?.Dispose();
 
 
 		}
@@ -77,8 +77,8 @@ public class ExternalClockHandElement : Ixvotix.InstrumentLab.BasicClockHand
 	{
 		get
 		{
-			var __fres = __m_VCL_InputPin;
-			return __fres;
+			var result = __m_VCL_InputPin;
+			return result;
 		}
 		set
 		{
@@ -132,23 +132,23 @@ public class ExternalClockHandElement : Ixvotix.InstrumentLab.BasicClockHand
 	{
 		get
 		{
-			System.DateTime __fres;
+			System.DateTime result;
 			// Storage takes priority over the native handle: while storage exists, reads come from
 			// it even if a handle is present.
 			if( __VCL_TMP_Storage__ != null )
-				__fres = __VCL_TMP_Storage__.Value.Get();
+				result = __VCL_TMP_Storage__.Value.Get();
 			else
 				if( Get_Own_Handle() != 0 )
 				{
 			        // The native side holds the time as an OLE Automation date (days since 30 Dec
 			        // 1899 as a double), so it is converted on read and converted back with
 			        // ToOADate on write.
-			        System.DateTime r00 = System.DateTime.FromOADate( Vcl.Native.Access.VCL_GetDoubleProperty( this.Get_VCL_Handle(), "Value" ) );
-					__fres = r00;
+			        System.DateTime time = System.DateTime.FromOADate( Vcl.Native.Access.VCL_GetDoubleProperty( this.Get_VCL_Handle(), "Value" ) );
+					result = time;
 				}	
 				else
-					__fres = System.DateTime.FromOADate( 0 );
-			return __fres;
+					result = System.DateTime.FromOADate( 0 );
+			return result;
 		}
 		set
 		{
@@ -218,7 +218,7 @@ public class ExternalClockHandElement : Ixvotix.InstrumentLab.BasicClockHand
 
 	public ExternalClockHandElement( System.ComponentModel.IComponent root,  [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )] bool FormInitSection,  [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )] bool unused ) : base( root, FormInitSection, false )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			// Raising m_InUpdate around initialisation makes OpenVcl's last argument depend only
@@ -226,92 +226,92 @@ public class ExternalClockHandElement : Ixvotix.InstrumentLab.BasicClockHand
 			m_InUpdate ++;
 			_VCL_InitializeDefaults( root != null, true );
 			m_InUpdate --;
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
 			// If initialisation throws, the base part is disposed so a half-built component does
 			// not hold native resources. The flag is set only after every step has succeeded.
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ExternalClockHandElement( System.ComponentModel.IComponent root, [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )] bool FormInitSection ) : base( root, FormInitSection, false )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			m_InUpdate ++;
 			_VCL_InitializeDefaults( root != null, false );
 			m_InUpdate --;
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ExternalClockHandElement( [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )] bool FormInitSection ) : base( FormInitSection )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			_VCL_InitializeDefaults( FormInitSection, false );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ExternalClockHandElement( System.ComponentModel.IComponent root ) : base( root )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			m_InUpdate ++;
 			_VCL_InitializeDefaults( root != null, false );
 			m_InUpdate --;
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ExternalClockHandElement( int unused ) : base( 100 )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			_VCL_InitializeDefaults( false, true );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 			    base.Dispose(true);
 		}
 	}
 
 	public ExternalClockHandElement() : base( 100 )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			_VCL_InitializeDefaults( false, false );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 			    base.Dispose(true);
 		}
 	}
@@ -371,22 +371,22 @@ public class SecondsClockHand : Ixvotix.InstrumentLab.ClockHand
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	public override bool Get_Has_Storage()
 	{
-		bool __fres =(__VCL_TMP_Storage__ != null);
-		return __fres;
+		bool result =(__VCL_TMP_Storage__ != null);
+		return result;
 	}
 
 	public override void VCL_PopulateStorage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]  bool InvalidateHandle)
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ __x000 = (new __T_VCL_TMP_STORAGE__());
+			__T_VCL_TMP_STORAGE__ tmpStorage = (new __T_VCL_TMP_STORAGE__());
 			if( Get_Own_Handle() != 0 )
 			{
-				__x000.Discrete.Set(Discrete);
-				System.Drawing.Color r00 = Color;
-				__x000.Color.Set(r00);
+				tmpStorage.Discrete.Set(Discrete);
+				System.Drawing.Color color = Color;
+				tmpStorage.Color.Set(color);
 			}
-			__VCL_TMP_Storage__ = __x000;
+			__VCL_TMP_Storage__ = tmpStorage;
 		}
 		base.VCL_PopulateStorage(InvalidateHandle);
 	}
@@ -396,18 +396,18 @@ public class SecondsClockHand : Ixvotix.InstrumentLab.ClockHand
 		if( ( Get_Own_Handle() != 0 ) &&
 			( __VCL_TMP_Storage__ != null ) )
 		{
-			__T_VCL_TMP_STORAGE__ __x000 = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ tmpStorage = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
-			if( __x000.Discrete.IsAssigned() )
-				Discrete = __x000.Discrete.Get();
+			if( tmpStorage.Discrete.IsAssigned() )
+				Discrete = tmpStorage.Discrete.Get();
 
-			if( __x000.Color.IsAssigned() )
+			if( tmpStorage.Color.IsAssigned() )
 			{
-				System.Drawing.Color r00 = __x000.Color.Get();
-				Color = r00;
+				System.Drawing.Color color = tmpStorage.Color.Get();
+				Color = color;
 			}
 
-			(__x000 as System.IDisposable)?.Dispose();
+			(tmpStorage as System.IDisposable)?.Dispose();
 
 
 		}
@@ -423,19 +423,19 @@ public class SecondsClockHand : Ixvotix.InstrumentLab.ClockHand
 	{
 		get
 		{
-			bool __fres;
+			bool result;
 			if( __VCL_TMP_Storage__ != null )
-				__fres = __VCL_TMP_Storage__.Discrete.Get();
+				result = __VCL_TMP_Storage__.Discrete.Get();
 			else
 				if( Get_Own_Handle() != 0 )
 			    {
 					// The native integer property is read as a boolean: any nonzero value counts
 					// as true.
-					__fres = Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "Discrete" ) != 0;
+					result = Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "Discrete" ) != 0;
 				}
 			    else
-					__fres = true;
-			return __fres;
+					result = true;
+			return result;
 		}
 		set
 		{
@@ -460,22 +460,22 @@ public class SecondsClockHand : Ixvotix.InstrumentLab.ClockHand
 	{
 		get
 		{
-			System.Drawing.Color __fres;
+			System.Drawing.Color result;
 			if( __VCL_TMP_Storage__ != null )
-				__fres = __VCL_TMP_Storage__.Color.Get();
+				result = __VCL_TMP_Storage__.Color.Get();
 			else
 				if( Get_Own_Handle() != 0 )
 			    {
-					System.Drawing.Color r00;
+					System.Drawing.Color color;
 			        uint cardColor = Vcl.Native.Access.VCL_GetCardinalProperty( this.Get_VCL_Handle(), "Color" );
 			        // The native colour is read as a packed 32-bit cardinal and unpacked by
 			        // GetFromAlphaColorVCL.
-			        r00 = Vcl.Native.Access.GetFromAlphaColorVCL( cardColor );
-					__fres = r00;
+			        color = Vcl.Native.Access.GetFromAlphaColorVCL( cardColor );
+					result = color;
 				}	
 				else
-					__fres = System.Drawing.Color.Green;
-			return __fres;
+					result = System.Drawing.Color.Green;
+			return result;
 		}
 		set
 		{
@@ -517,7 +517,7 @@ public class SecondsClockHand : Ixvotix.InstrumentLab.ClockHand
 
 	public SecondsClockHand( Vcl.IVclContainer container, int handle, SecondsClockHand other ) : base( container, handle, other )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			// A copy gets local storage only when the container itself is storing values, so
@@ -526,7 +526,7 @@ public class SecondsClockHand : Ixvotix.InstrumentLab.ClockHand
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( other == null ) {
-				__x000 = true;
+				success = true;
 				return;
 			}
 			// When the source has storage, only the values it has assigned are copied; unassigned
@@ -538,64 +538,64 @@ public class SecondsClockHand : Ixvotix.InstrumentLab.ClockHand
 
 				if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 				{
-					System.Drawing.Color r00 = other.__VCL_TMP_Storage__.Color.Get();
-					Color = r00;
+					System.Drawing.Color color = other.__VCL_TMP_Storage__.Color.Get();
+					Color = color;
 				}
 
-				__x000 = true;
+				success = true;
 				return;
 			}
 			// A source with neither storage nor handle has no values to read, so nothing is
 			// copied.
 			if( ( ! other.Get_Has_Storage() ) &&
 				( other.Get_Own_Handle() == 0 ) ) {
-				__x000 = true;
+				success = true;
 				return;
 			}
 			// Otherwise the source's values are read through its getters, which read from its
 			// native handle.
 			Discrete = other.Discrete;
-			System.Drawing.Color r01 = other.Color;
-			Color = r01;
-			__x000 = true;
+			System.Drawing.Color otherColor = other.Color;
+			Color = otherColor;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public SecondsClockHand( Vcl.IVclContainer container, int handle ) : base( container, handle )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			if( ! container.Get_Has_Storage() ) {
-				__x000 = true;
+				success = true;
 				return;
 			}
 
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public SecondsClockHand( Vcl.IVclContainer container, string property_name, SecondsClockHand other ) : base( container, property_name, other )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			if( container.Get_Has_Storage() )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( other == null ) {
-				__x000 = true;
+				success = true;
 				return;
 			}
 			if( other.__VCL_TMP_Storage__ != null )
@@ -605,83 +605,83 @@ public class SecondsClockHand : Ixvotix.InstrumentLab.ClockHand
 
 				if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 				{
-					System.Drawing.Color r00 = other.__VCL_TMP_Storage__.Color.Get();
-					Color = r00;
+					System.Drawing.Color color = other.__VCL_TMP_Storage__.Color.Get();
+					Color = color;
 				}
 
-				__x000 = true;
+				success = true;
 				return;
 			}
 			if( ( ! other.Get_Has_Storage() ) &&
 				( other.Get_Own_Handle() == 0 ) ) {
-				__x000 = true;
+				success = true;
 				return;
 			}
 			Discrete = other.Discrete;
-			System.Drawing.Color r01 = other.Color;
-			Color = r01;
-			__x000 = true;
+			System.Drawing.Color otherColor = other.Color;
+			Color = otherColor;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public SecondsClockHand( Vcl.IVclContainer container, string property_name ) : base( container, property_name )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			if( ! container.Get_Has_Storage() ) {
-				__x000 = true;
+				success = true;
 				return;
 			}
 
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public SecondsClockHand( Vcl.IVclContainer container ) : base( container )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			if( ! container.Get_Has_Storage() ) {
-				__x000 = true;
+				success = true;
 				return;
 			}
 
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public SecondsClockHand() : base()
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			// The parameterless constructor always starts with storage, since there is no
 			// container to consult.
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
@@ -735,8 +735,8 @@ public class ClockHands : Ixvotix.SignalLab.BasicControlProperty
 	{
 		get
 		{
-			var __fres = __m_VCL_Hours;
-			return __fres;
+			var result = __m_VCL_Hours;
+			return result;
 		}
 		set
 		{
@@ -757,8 +757,8 @@ public class ClockHands : Ixvotix.SignalLab.BasicControlProperty
 	{
 		get
 		{
-			var __fres = __m_VCL_Minutes;
-			return __fres;
+			var result = __m_VCL_Minutes;
+			return result;
 		}
 		set
 		{
@@ -775,8 +775,8 @@ public class ClockHands : Ixvotix.SignalLab.BasicControlProperty
 	{
 		get
 		{
-			var __fres = __m_VCL_Seconds;
-			return __fres;
+			var result = __m_VCL_Seconds;
+			return result;
 		}
 		set
 		{
@@ -797,24 +797,24 @@ public class ClockHands : Ixvotix.SignalLab.BasicControlProperty
 
 	public ClockHands( int handle ) : base( handle )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours" );
 			__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes" );
 			__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds" );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ClockHands( Vcl.IVclContainer container, int handle, ClockHands other ) : base( container, handle, other )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			// With a null source the child hands are created with their defaults.
@@ -822,109 +822,109 @@ public class ClockHands : Ixvotix.SignalLab.BasicControlProperty
 				__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours" );
 				__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes" );
 				__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds" );
-				__x000 = true;
+				success = true;
 				return;
 			}
 			__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours", other.Hours );
 			__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes", other.Minutes );
 			__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds", other.Seconds );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ClockHands( Vcl.IVclContainer container, int handle ) : base( container, handle )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours" );
 			__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes" );
 			__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds" );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ClockHands( Vcl.IVclContainer container, string property_name, ClockHands other ) : base( container, property_name, other )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			if( other == null ) {
 				__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours" );
 				__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes" );
 				__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds" );
-				__x000 = true;
+				success = true;
 				return;
 			}
 			__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours", other.Hours );
 			__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes", other.Minutes );
 			__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds", other.Seconds );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ClockHands( Vcl.IVclContainer container, string property_name ) : base( container, property_name )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours" );
 			__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes" );
 			__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds" );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ClockHands( Vcl.IVclContainer container ) : base( container )
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours" );
 			__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes" );
 			__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds" );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
 
 	public ClockHands() : base()
 	{
-		bool __x000 = false;
+		bool success = false;
 		try
 		{
 			__m_VCL_Hours = new Ixvotix.InstrumentLab.ClockHand( this, "Hours" );
 			__m_VCL_Minutes = new Ixvotix.InstrumentLab.ClockHand( this, "Minutes" );
 			__m_VCL_Seconds = new Ixvotix.InstrumentLab.SecondsClockHand( this, "Seconds" );
-			__x000 = true;
+			success = true;
 		}
 		finally
 		{
-			if( ! __x000 )
+			if( ! success )
 				base.Dispose(true);
 		}
 	}
