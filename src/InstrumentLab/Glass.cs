@@ -28,31 +28,31 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 	[return: MarshalAs( UnmanagedType.U1 )]
 	override public bool Get_Has_Storage()
 	{
-		int ATemp;
+		int flag;
 		if( __VCL_TMP_Storage__ != null )
-			ATemp = 1;
+			flag = 1;
 		else
-			ATemp = 0;
-		bool ATemp2 = ATemp != 0;
-		return ATemp2;
+			flag = 0;
+		bool result = flag != 0;
+		return result;
 	}
 	override public void VCL_PopulateStorage( [MarshalAs(UnmanagedType.U1)] bool InvalidateHandle )
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ ATemp = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__ tmpStorage = new __T_VCL_TMP_STORAGE__();
 			// With a native handle, the current live values are captured first, so they survive
 			// when the handle goes away. Without one, the storage starts with nothing assigned.
 			if( Get_Own_Handle() != 0)
 			{
-				ATemp.Visible.Set( Visible );
-				System.Drawing.Color ATemp2 = Color;
-				ATemp.Color.Set( ATemp2 );
-				ATemp2 = LightColor;
-				ATemp.LightColor.Set( ATemp2 );
+				tmpStorage.Visible.Set( Visible );
+				System.Drawing.Color color = Color;
+				tmpStorage.Color.Set( color );
+				color = LightColor;
+				tmpStorage.LightColor.Set( color );
 			}
 
-			__VCL_TMP_Storage__ = ATemp;
+			__VCL_TMP_Storage__ = tmpStorage;
 		}
 
 		base.VCL_PopulateStorage( InvalidateHandle );
@@ -61,30 +61,30 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 	{
 		if( ( Get_Own_Handle() != 0) && ( __VCL_TMP_Storage__ != null ) )
 		{
-			__T_VCL_TMP_STORAGE__ ATemp = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ tmpStorage = __VCL_TMP_Storage__;
 			// The field is cleared before the setters run, so the setters below go straight to the
 			// native control instead of back into this storage.
 			__VCL_TMP_Storage__ = null;
 
-			if( ATemp.Visible.IsAssigned() )
-				Visible = ATemp.Visible.Get();
+			if( tmpStorage.Visible.IsAssigned() )
+				Visible = tmpStorage.Visible.Get();
 
-			if( ATemp.Color.IsAssigned() )
+			if( tmpStorage.Color.IsAssigned() )
 			{
-				System.Drawing.Color ATemp2 = ATemp.Color.Get();
-				Color = ATemp2;
+				System.Drawing.Color color = tmpStorage.Color.Get();
+				Color = color;
 			}
 
-			if( ATemp.LightColor.IsAssigned() )
+			if( tmpStorage.LightColor.IsAssigned() )
 			{
-				System.Drawing.Color ATemp2 = ATemp.LightColor.Get();
-				LightColor = ATemp2;
+				System.Drawing.Color color = tmpStorage.LightColor.Get();
+				LightColor = color;
 			}
 
-			IDisposable ATemp3 = ATemp as IDisposable;
-			if ( ATemp3 != null ) 
+			IDisposable disposable = tmpStorage as IDisposable;
+			if ( disposable != null ) 
 			{
-			   ATemp3.Dispose();
+			   disposable.Dispose();
 			}
 		}
 
@@ -100,30 +100,30 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 	[return: MarshalAs( UnmanagedType.U1 )]
 	get
 		{
-	bool ATemp2;
+	bool result;
 	// While storage exists, it takes priority over the native control, even if a handle is
 	// present.
 	if( __VCL_TMP_Storage__ != null )
 	{
-		ATemp2 =__VCL_TMP_Storage__.Visible.Get();
+		result =__VCL_TMP_Storage__.Visible.Get();
 	}
 	else
 	{
 	if( Get_Own_Handle() != 0)
 	{
-		int ATemp = 0;
-	int ATemp3 = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Visible");
-		if( ATemp3 != 0 ) 
-			     ATemp = 1;
+		int flag = 0;
+	int nativeValue = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Visible");
+		if( nativeValue != 0 ) 
+			     flag = 1;
 		else
-			ATemp = 0;
-			ATemp2 = ATemp != 0;
+			flag = 0;
+			result = flag != 0;
 	}
 	else
-		ATemp2 = true;
+		result = true;
 
 	}
-	 return ATemp2;
+	 return result;
 	}
 	[param: MarshalAs( UnmanagedType.U1 )]
 	set
@@ -140,12 +140,12 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 	}
 	else
 	{
-	int ATemp;
+	int nativeValue;
 	if( value ) 
-		ATemp = 1;
+		nativeValue = 1;
 	else
-		ATemp = 0;
-	Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Visible", ATemp );
+		nativeValue = 0;
+	Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Visible", nativeValue );
 
 	}
 		}
@@ -159,25 +159,25 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 	{
 	get
 		{
-	System.Drawing.Color ATemp2;
+	System.Drawing.Color result;
 	if( __VCL_TMP_Storage__ != null )
 	{
-		ATemp2 =__VCL_TMP_Storage__.Color.Get();
+		result =__VCL_TMP_Storage__.Color.Get();
 	}
 	else
 	{
 	if( Get_Own_Handle() != 0)
 	{
-					uint ATemp = Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Color");
-		System.Drawing.Color ATemp3 = Vcl.Native.Access.GetFromAlphaColorVCL( ATemp );;
-		ATemp2 = ATemp3;
+					uint nativeValue = Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Color");
+		System.Drawing.Color color = Vcl.Native.Access.GetFromAlphaColorVCL( nativeValue );;
+		result = color;
 
 	}
 	else
-		ATemp2 = System.Drawing.Color.Transparent;
+		result = System.Drawing.Color.Transparent;
 
 	}
-	 return ATemp2;
+	 return result;
 	}
 	set
 		{
@@ -196,8 +196,8 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 																// 255, 255, 255) packs to 0xAAFFFFFF, matching the
 																// LightColor default. Each channel is 0 to 255, so
 																// the shifts never overlap.
-																uint ATemp = (uint)(value.B + ( value.G << 8 ) + ( value.R << 16 ) + ( value.A << 24 ));
-	Access.VCL_SetCardinalProperty( Get_VCL_Handle(), "Color", ATemp );
+																uint nativeValue = (uint)(value.B + ( value.G << 8 ) + ( value.R << 16 ) + ( value.A << 24 ));
+	Access.VCL_SetCardinalProperty( Get_VCL_Handle(), "Color", nativeValue );
 
 	}
 		}
@@ -211,25 +211,25 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 	{
 	get
 		{
-	System.Drawing.Color ATemp2;
+	System.Drawing.Color result;
 	if( __VCL_TMP_Storage__ != null )
 	{
-		ATemp2 =__VCL_TMP_Storage__.LightColor.Get();
+		result =__VCL_TMP_Storage__.LightColor.Get();
 	}
 	else
 	{
 	if( Get_Own_Handle() != 0)
 	{
-					uint ATemp = Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "LightColor");
-		System.Drawing.Color ATemp3 = Vcl.Native.Access.GetFromAlphaColorVCL( ATemp );;
-		ATemp2 = ATemp3;
+					uint nativeValue = Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "LightColor");
+		System.Drawing.Color color = Vcl.Native.Access.GetFromAlphaColorVCL( nativeValue );;
+		result = color;
 
 	}
 	else
-		ATemp2 = System.Drawing.Color.FromArgb(  170, 255, 255, 255 );
+		result = System.Drawing.Color.FromArgb(  170, 255, 255, 255 );
 
 	}
-	 return ATemp2;
+	 return result;
 	}
 	set
 		{
@@ -245,8 +245,8 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 	{
 																// Uses the same ARGB packing as Color. The default
 																// 0xAAFFFFFF is white at alpha 170.
-																uint ATemp = (uint)(value.B + ( value.G << 8 ) + ( value.R << 16 ) + ( value.A << 24 ));
-	Access.VCL_SetCardinalProperty( Get_VCL_Handle(), "LightColor", ATemp );
+																uint nativeValue = (uint)(value.B + ( value.G << 8 ) + ( value.R << 16 ) + ( value.A << 24 ));
+	Access.VCL_SetCardinalProperty( Get_VCL_Handle(), "LightColor", nativeValue );
 
 	}
 		}
@@ -255,10 +255,10 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 	{
 		if( __VCL_TMP_Storage__ != null )
 		{
-			IDisposable ATemp = __VCL_TMP_Storage__ as IDisposable;
-			if ( ATemp != null ) 
+			IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
+			if ( disposable != null ) 
 			{
-			   ATemp.Dispose();
+			   disposable.Dispose();
 			}
 			__VCL_TMP_Storage__ = null;
 		}
@@ -438,10 +438,10 @@ public class Glass : Ixvotix.SignalLab.ControlProperty
 
 		if( __VCL_TMP_Storage__ != null )
 		{
-			IDisposable ATemp = __VCL_TMP_Storage__ as IDisposable;
-			if ( ATemp != null ) 
+			IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
+			if ( disposable != null ) 
 			{
-			   ATemp.Dispose();
+			   disposable.Dispose();
 			}
 		}
 	}

@@ -27,29 +27,29 @@ public class InactiveColor : Ixvotix.SignalLab.BasicControlProperty
 	[return: MarshalAs( UnmanagedType.U1 )]
 	override public bool Get_Has_Storage()
 	{
-		int ATemp;
+		int flag;
 		if( __VCL_TMP_Storage__ != null )
-			ATemp = 1;
+			flag = 1;
 		else
-			ATemp = 0;
-		bool ATemp2 = ATemp != 0;
-		return ATemp2;
+			flag = 0;
+		bool result = flag != 0;
+		return result;
 	}
 	override public void VCL_PopulateStorage( [MarshalAs(UnmanagedType.U1)] bool InvalidateHandle )
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ ATemp = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__ tmpStorage = new __T_VCL_TMP_STORAGE__();
 			// With a handle, the live native values are saved before the handle is lost. Without
 			// one, the storage stays empty and the getters fall back to the defaults.
 			if( Get_Own_Handle() != 0)
 			{
-				ATemp.AutoColor.Set( AutoColor );
-				System.Drawing.Color ATemp2 = Color;
-				ATemp.Color.Set( ATemp2 );
+				tmpStorage.AutoColor.Set( AutoColor );
+				System.Drawing.Color color = Color;
+				tmpStorage.Color.Set( color );
 			}
 
-			__VCL_TMP_Storage__ = ATemp;
+			__VCL_TMP_Storage__ = tmpStorage;
 		}
 
 		base.VCL_PopulateStorage( InvalidateHandle );
@@ -58,24 +58,24 @@ public class InactiveColor : Ixvotix.SignalLab.BasicControlProperty
 	{
 		if( ( Get_Own_Handle() != 0) && ( __VCL_TMP_Storage__ != null ) )
 		{
-			__T_VCL_TMP_STORAGE__ ATemp = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ tmpStorage = __VCL_TMP_Storage__;
 			// The field is cleared first so the setters below write to the native control rather
 			// than back into this storage. AutoColor is applied before Color.
 			__VCL_TMP_Storage__ = null;
 
-			if( ATemp.AutoColor.IsAssigned() )
-				AutoColor = ATemp.AutoColor.Get();
+			if( tmpStorage.AutoColor.IsAssigned() )
+				AutoColor = tmpStorage.AutoColor.Get();
 
-			if( ATemp.Color.IsAssigned() )
+			if( tmpStorage.Color.IsAssigned() )
 			{
-				System.Drawing.Color ATemp2 = ATemp.Color.Get();
-				Color = ATemp2;
+				System.Drawing.Color color = tmpStorage.Color.Get();
+				Color = color;
 			}
 
-			IDisposable ATemp3 = ATemp as IDisposable;
-			if ( ATemp3 != null ) 
+			IDisposable disposable = tmpStorage as IDisposable;
+			if ( disposable != null ) 
 			{
-			   ATemp3.Dispose();
+			   disposable.Dispose();
 			}
 		}
 
@@ -91,29 +91,29 @@ public class InactiveColor : Ixvotix.SignalLab.BasicControlProperty
 	[return: MarshalAs( UnmanagedType.U1 )]
 	get
 		{
-	bool ATemp2;
+	bool result;
 	// Local storage wins over the native control whenever it exists.
 	if( __VCL_TMP_Storage__ != null )
 	{
-		ATemp2 =__VCL_TMP_Storage__.AutoColor.Get();
+		result =__VCL_TMP_Storage__.AutoColor.Get();
 	}
 	else
 	{
 	if( Get_Own_Handle() != 0)
 	{
-		int ATemp = 0;
-	int ATemp3 = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "AutoColor");
-		if( ATemp3 != 0 ) 
-			     ATemp = 1;
+		int flag = 0;
+	int nativeValue = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "AutoColor");
+		if( nativeValue != 0 ) 
+			     flag = 1;
 		else
-			ATemp = 0;
-			ATemp2 = ATemp != 0;
+			flag = 0;
+			result = flag != 0;
 	}
 	else
-		ATemp2 = true;
+		result = true;
 
 	}
-	 return ATemp2;
+	 return result;
 	}
 	[param: MarshalAs( UnmanagedType.U1 )]
 	set
@@ -130,12 +130,12 @@ public class InactiveColor : Ixvotix.SignalLab.BasicControlProperty
 	}
 	else
 	{
-	int ATemp;
+	int nativeValue;
 	if( value ) 
-		ATemp = 1;
+		nativeValue = 1;
 	else
-		ATemp = 0;
-	Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "AutoColor", ATemp );
+		nativeValue = 0;
+	Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "AutoColor", nativeValue );
 
 	}
 		}
@@ -149,25 +149,25 @@ public class InactiveColor : Ixvotix.SignalLab.BasicControlProperty
 	{
 	get
 		{
-	System.Drawing.Color ATemp2;
+	System.Drawing.Color result;
 	if( __VCL_TMP_Storage__ != null )
 	{
-		ATemp2 =__VCL_TMP_Storage__.Color.Get();
+		result =__VCL_TMP_Storage__.Color.Get();
 	}
 	else
 	{
 	if( Get_Own_Handle() != 0)
 	{
-					uint ATemp = Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Color");
-		System.Drawing.Color ATemp3 = Vcl.Native.Access.GetFromAlphaColorVCL( ATemp );;
-		ATemp2 = ATemp3;
+					uint nativeValue = Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Color");
+		System.Drawing.Color color = Vcl.Native.Access.GetFromAlphaColorVCL( nativeValue );;
+		result = color;
 
 	}
 	else
-		ATemp2 = System.Drawing.Color.FromArgb(  255, 45, 45, 45 );
+		result = System.Drawing.Color.FromArgb(  255, 45, 45, 45 );
 
 	}
-	 return ATemp2;
+	 return result;
 	}
 	set
 		{
@@ -185,8 +185,8 @@ public class InactiveColor : Ixvotix.SignalLab.BasicControlProperty
 																// down. For example, the default ARGB (255, 45, 45,
 																// 45) packs to 0xFF2D2D2D, the same as the
 																// DefaultValue attribute.
-																uint ATemp = (uint)(value.B + ( value.G << 8 ) + ( value.R << 16 ) + ( value.A << 24 ));
-	Access.VCL_SetCardinalProperty( Get_VCL_Handle(), "Color", ATemp );
+																uint nativeValue = (uint)(value.B + ( value.G << 8 ) + ( value.R << 16 ) + ( value.A << 24 ));
+	Access.VCL_SetCardinalProperty( Get_VCL_Handle(), "Color", nativeValue );
 
 	}
 		}
@@ -195,10 +195,10 @@ public class InactiveColor : Ixvotix.SignalLab.BasicControlProperty
 	{
 		if( __VCL_TMP_Storage__ != null )
 		{
-			IDisposable ATemp = __VCL_TMP_Storage__ as IDisposable;
-			if ( ATemp != null ) 
+			IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
+			if ( disposable != null ) 
 			{
-			   ATemp.Dispose();
+			   disposable.Dispose();
 			}
 			__VCL_TMP_Storage__ = null;
 		}
@@ -369,10 +369,10 @@ public class InactiveColor : Ixvotix.SignalLab.BasicControlProperty
 
 		if( __VCL_TMP_Storage__ != null )
 		{
-			IDisposable ATemp = __VCL_TMP_Storage__ as IDisposable;
-			if ( ATemp != null ) 
+			IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
+			if ( disposable != null ) 
 			{
-			   ATemp.Dispose();
+			   disposable.Dispose();
 			}
 		}
 	}

@@ -119,17 +119,17 @@ namespace Ixvotix.InstrumentLab
 			        return;
 		        }
 
-                uint ATemp;
+                uint nativeValue;
     
     
     // Packs the colour as 0xAARRGGBB for the native side: B in bits 0-7, G in 8-15, R in 16-23, A
     // in 24-31. For example A=255, R=16, G=32, B=48 gives 0xFF102030. The shifts never overlap, so
     // the additions behave like a bitwise OR.
-    ATemp  = (uint)( ( (int)( value.B ) )
+    nativeValue  = (uint)( ( (int)( value.B ) )
     + ( (uint)( value.G ) << 8 )
     + ( (uint)( value.R ) << 16 )
     + ( (uint)( value.A ) << 24 ) );
-		        Vcl.Native.Access.VCL_SetCardinalProperty( this.Get_VCL_Handle(), "Color", ATemp );
+		        Vcl.Native.Access.VCL_SetCardinalProperty( this.Get_VCL_Handle(), "Color", nativeValue );
             }
         }
 
@@ -167,16 +167,16 @@ namespace Ixvotix.InstrumentLab
 			        return;
 		        }
 
-                uint ATemp;
+                uint nativeValue;
     
     
     // Same 0xAARRGGBB packing as Color: B low byte, then G, R, and A in the top byte. For example
     // fully opaque pure blue (A=255, B=255) gives 0xFF0000FF.
-    ATemp  = (uint)( ( (int)( value.B ) )
+    nativeValue  = (uint)( ( (int)( value.B ) )
     + ( (uint)( value.G ) << 8 )
     + ( (uint)( value.R ) << 16 )
     + ( (uint)( value.A ) << 24 ) );
-		        Vcl.Native.Access.VCL_SetCardinalProperty( this.Get_VCL_Handle(), "BlockColor", ATemp );
+		        Vcl.Native.Access.VCL_SetCardinalProperty( this.Get_VCL_Handle(), "BlockColor", nativeValue );
             }
         }
 

@@ -57,12 +57,12 @@ public OpenWire.Proxy.SinkPin InputPin
 		}
 		public override bool Get_Has_Storage()
 		{
-			bool ATempResult;
+			bool result;
 			if(__VCL_TMP_Storage__ != null)
-				ATempResult = true;
+				result = true;
 			else
-				ATempResult = false;
-			return ATempResult;
+				result = false;
+			return result;
 		}
 		public override void VCL_PopulateStorage(bool InvalidateHandle)
 		{
@@ -133,8 +133,8 @@ public double Value
 				else
 				if(Get_Own_Handle() != 0)
 				{
-					double ATemp = Vcl.Native.Access.VCL_GetDoubleProperty(this.Get_VCL_Handle(), "Value");
-					AValue = ATemp;
+					double nativeValue = Vcl.Native.Access.VCL_GetDoubleProperty(this.Get_VCL_Handle(), "Value");
+					AValue = nativeValue;
 				}
 				else
 					AValue = 0;
@@ -168,8 +168,8 @@ public double Max
 				else
 				if(Get_Own_Handle() != 0)
 				{
-					double ATemp = Vcl.Native.Access.VCL_GetDoubleProperty(this.Get_VCL_Handle(), "Max");
-					AValue = ATemp;
+					double nativeValue = Vcl.Native.Access.VCL_GetDoubleProperty(this.Get_VCL_Handle(), "Max");
+					AValue = nativeValue;
 				}
 				else
 					AValue = 0;
@@ -202,8 +202,8 @@ public double Min
 				else
 				if(Get_Own_Handle() != 0)
 				{
-					double ATemp = Vcl.Native.Access.VCL_GetDoubleProperty(this.Get_VCL_Handle(), "Min");
-					AValue = ATemp;
+					double nativeValue = Vcl.Native.Access.VCL_GetDoubleProperty(this.Get_VCL_Handle(), "Min");
+					AValue = nativeValue;
 				}
 				else
 					AValue = 0;
@@ -272,8 +272,8 @@ public double Min
 				// fInInit is saved and restored around the BackColor assignment, so copying the
 				// native color does not leave the init flag changed.
 				bool AInInit = fInInit;
-				uint ATemp = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "Color");
-				Color AColor = Vcl.Native.Access.GetFromAlphaColorVCL(ATemp);
+				uint nativeValue = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "Color");
+				Color AColor = Vcl.Native.Access.GetFromAlphaColorVCL(nativeValue);
 				BackColor = AColor;
 				fInInit = AInInit;
 			}
@@ -483,8 +483,8 @@ public double Min
 			if(this.Get_VCL_Handle() != 0)
 			{
 				bool AInInit = fInInit;
-				uint ATemp = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "Color");
-				Color AColor = Vcl.Native.Access.GetFromAlphaColorVCL(ATemp);
+				uint nativeValue = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "Color");
+				Color AColor = Vcl.Native.Access.GetFromAlphaColorVCL(nativeValue);
 				BackColor = AColor;
 				fInInit = AInInit;
 			}
@@ -792,8 +792,8 @@ public Ixvotix.SignalLab.Element2DSize Size
 			if(this.Get_VCL_Handle() != 0)
 			{
 				bool AInInit = fInInit;
-				uint ATemp = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "Color");
-				Color AColor = Vcl.Native.Access.GetFromAlphaColorVCL(ATemp);
+				uint nativeValue = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "Color");
+				Color AColor = Vcl.Native.Access.GetFromAlphaColorVCL(nativeValue);
 				BackColor = AColor;
 				fInInit = AInInit;
 			}
