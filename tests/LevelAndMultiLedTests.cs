@@ -115,6 +115,13 @@ namespace Ixvotix.InstrumentLab.Tests
 					AssertInStep(Multi.States, "on");
 				}
 
+			using(var Remade = new ExternalMultiLedElement(0))
+			{
+				Assert.Equal(0, Native.HandleOf(Remade));
+				Remade.MakeVCLInstance(true);
+				Assert.Equal("TILExternalMultiLedElement", Native.ClassOf(Remade));
+			}
+
 			using(var Element = new LevelLedElement())
 			{
 				Element.InactiveColor = Color.Navy;

@@ -80,7 +80,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			if( m_InUpdate == 0 )
 			{
-				_VCL_InitializeDefaults(false,FromAddRange);
+				_VCL_InitializeDefaults(false,false);
 				if(!FromAddRange)
 					VCL_DestroyIntStorge();
 			}
