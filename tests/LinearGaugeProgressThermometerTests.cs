@@ -161,6 +161,11 @@ namespace Ixvotix.InstrumentLab.Tests
 				Assert.Equal(1, Native.Int(Bar.Gauge.Blocks, "Monochrome"));
 				Assert.Equal(Argb(Color.Gold), Native.Cardinal(Bar.Gauge.Background, "Color"));
 
+				// A null source gives a gauge whose children are there to release.
+				Bar.Gauge = null;
+				Bar.Gauge.VCL_DestroyIntStorge();
+				AssertChildren(Bar.Gauge, "Blocks", "EdgeRadius", "Colors", "Background");
+
 				ThermometerIndicator Indicator = Thermometer.Indicator;
 				Indicator.BackColor = Color.Pink;
 				AssertChildren(Indicator, "Width", "Reservoir");
